@@ -268,7 +268,6 @@ namespace KPCommon
             // 
             // btnCancel
             // 
-            this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.CNetHelpProvider.SetHelpKeyword(this.btnCancel, "KPCommon_Form_frmWebInfo.htm#frmWebInfo_btnCancel");
             this.CNetHelpProvider.SetHelpNavigator(this.btnCancel, System.Windows.Forms.HelpNavigator.Topic);
             this.btnCancel.Location = new System.Drawing.Point(543, 325);
@@ -279,6 +278,7 @@ namespace KPCommon
             this.btnCancel.TabIndex = 48;
             this.btnCancel.Text = "Cancel";
             this.btnCancel.UseVisualStyleBackColor = true;
+            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
             // CNetHelpProvider
             // 

@@ -308,7 +308,7 @@ namespace EvviDor
                         // the node.
                         if (tbRename == false)
                         {
-                            resetLevels(tiNodeId, liLevelId);
+                            resetLevels(tiNodeId, liLevelId + 1);
                         }
 
                         getTaxonomy(true);
@@ -524,7 +524,7 @@ namespace EvviDor
         }
         public virtual bool isParent(int tiMoveFrom, int tiMoveTo)
         {
-            bool lbReturn = true;
+            bool lbReturn = false;
             string lsSQL = "";
 
             if (openTaxonomy("isParent"))

@@ -269,6 +269,8 @@ namespace EvviDor
                     lbReturn = m_gbCanEditOption;  break;
                 case "DELETEOPTION":
                     lbReturn = m_gbCanDeleteOption;  break;
+                case "EDITUSER":
+                    lbReturn = m_gbUserIsAdministrator;  break;
             }
             return lbReturn;
         }

@@ -1,6 +1,7 @@
 #region
 
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -192,8 +193,40 @@ namespace EvviDor
         }
 
 
+        /// <summary>
+        /// Selects the next category after the selected one (the one before, where tbGoFoward is
+        /// false) whose name holds the find text, without regard to case; where none does, the
+        /// selection stays.
+        /// </summary>
         public virtual void cmdFind(bool tbGoFoward)
         {
+            List<TreeNode> laNodes = new List<TreeNode>();
+            addNodes(m_ltView.Nodes, laNodes);
+            string lsFind = m_loGeneral.getFindText().Trim().ToUpper();
+            int liStep = tbGoFoward ? 1 : -1;
+            int i = laNodes.IndexOf(m_ltView.SelectedNode);
+            if (i < 0 && !tbGoFoward)
+            {
+                i = laNodes.Count;
+            }
+            for (i += liStep; i >= 0 && i < laNodes.Count; i += liStep)
+            {
+                if (laNodes[i].Text.ToUpper().Contains(lsFind))
+                {
+                    m_ltView.SelectedNode = laNodes[i];
+                    break;
+                }
+            }
+        }
+
+        // The nodes in tree order, each parent before its children.
+        private void addNodes(TreeNodeCollection toNodes, List<TreeNode> taNodes)
+        {
+            foreach (TreeNode loNode in toNodes)
+            {
+                taNodes.Add(loNode);
+                addNodes(loNode.Nodes, taNodes);
+            }
         }
 
         public virtual void btnOK_Click(object sender, EventArgs e)
