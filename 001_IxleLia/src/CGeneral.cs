@@ -236,13 +236,11 @@ namespace IxleLia
                 m_gCmd = new SqlCommand("SELECT name FROM sys.databases WHERE name=@lsName", m_gConn);
                 m_gCmd.Parameters.Add("@lsName", SqlDbType.VarChar).Value = tsDBName;
                 lbReturn = quickExec(m_gCmd.CommandText).Rows.Count > 0;
-                if (!lbReturn && tbCreate)
+                // A database name can't be a parameter; only letters, digits and _ are taken.
+                if (!lbReturn && tbCreate && System.Text.RegularExpressions.Regex.IsMatch(tsDBName, "^\\w+$"))
                 {
-                    // A database name can't be a parameter; only letters, digits and _ are taken.
-                    if (System.Text.RegularExpressions.Regex.IsMatch(tsDBName, "^\\w+$"))
-                    {
-                        lbReturn = ExecNonSelectQuery("CREATE DATABASE " + tsDBName, false, false, "master") > -1;
-                    }
+                    ExecNonSelectQuery("CREATE DATABASE " + tsDBName, false, false, "master");
+                    lbReturn = checkDatabase(tsDBName);
                 }
             }
             return lbReturn;
@@ -264,7 +262,9 @@ namespace IxleLia
             bool lbReturn = SQLUsed(tsTable, tsDB);
             if (!lbReturn)
             {
-                if (ExecNonSelectQuery("CREATE TABLE " + tsDB + getDBO() + "." + tsTable + tsCreate, false, false, tsDB) > -1)
+                ExecNonSelectQuery("CREATE TABLE " + tsDB + getDBO() + "." + tsTable + tsCreate, false, false, tsDB);
+                lbReturn = SQLUsed(tsTable, tsDB);
+                if (lbReturn)
                 {
                     // A failed index or full-text statement leaves the table usable.
                     foreach (String lsStatement in (m_gsIndexString + ";" + m_gsFullText).Split(';'))
@@ -275,7 +275,6 @@ namespace IxleLia
                         }
                     }
                 }
-                lbReturn = SQLUsed(tsTable, tsDB);
             }
             return lbReturn;
         }
