@@ -143,6 +143,7 @@ namespace IxleLia
                 string lsTempStr = "";
                 string lsQuery = "";
                 string[] lsCurArray = new string[] { "" };
+                string lsNextOperator = string.Empty;
 
                 int i = 0;
                 tsQueryString = tsQueryString.Trim();
@@ -227,7 +228,8 @@ namespace IxleLia
                             string operatorStr = string.Empty;
                             // Word operators are matched case-insensitively, and only when
                             // followed by a space. "AND NOT", "ANDNOT", "BUT NOT" and "BUTNOT" map
-                            // to exclusion. A bare AND or BUT maps to inclusion.
+                            // to exclusion. A bare AND or BUT maps to inclusion. A word operator
+                            // is a token of its own, so it is kept for the term after it.
                             if (lsTempStr.Substring(0, 4).ToUpper() == "AND ")
                             {
                                 if (lsTempStr.Substring(0, 8).ToUpper() == "AND NOT ")
@@ -262,6 +264,18 @@ namespace IxleLia
                             {
                                 operatorStr = "^";
                             }
+                            if (operatorStr != string.Empty)
+                            {
+                                lsNextOperator = operatorStr;
+                                continue;
+                            }
+                            if (lsTempStr.Trim().ToUpper() == "NOT" && lsNextOperator == "+")
+                            {
+                                lsNextOperator = "-";
+                                continue;
+                            }
+                            operatorStr = lsNextOperator;
+                            lsNextOperator = string.Empty;
                             // A leading + - or ^ is removed from the term and overrides any word
                             // operator found above. Only one such prefix character is removed at
                             // each of these three checks.

@@ -126,10 +126,9 @@ namespace IxleLia
                 {
                     return null;
                 }
-                if (tsDS == null)
-                {
-                    tsDS = new DataSet();
-                }
+                // The set holds this query's result only, also where a caller passes it again.
+                tsDS = tsDS ?? new DataSet();
+                tsDS.Reset();
                 SqlDataAdapter loAdapter = new SqlDataAdapter(getCommand(tsSQL));
                 if (tiLimit > 0)
                 {

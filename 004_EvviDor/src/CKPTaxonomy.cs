@@ -26,10 +26,13 @@ namespace EvviDor
             btnDelete = new Button();
             pnlButtons = new FlowLayoutPanel();
 
+            btnNew.Name = "btnNew";
             btnNew.Text = "New";
             btnNew.Click += btnNew_Click;
+            btnNewChild.Name = "btnNewChild";
             btnNewChild.Text = "New child";
             btnNewChild.Click += btnNewChild_Click;
+            btnDelete.Name = "btnDelete";
             btnDelete.Text = "Delete";
             btnDelete.Click += btnDelete_Click;
             pnlButtons.Controls.AddRange(new Control[] { btnNew, btnNewChild, btnDelete });

@@ -125,15 +125,15 @@ namespace SqlServerStandIn
                 // A quoted term ending in * is a prefix term; outside quotes * is no wildcard.
                 bool lbPrefix = lsToken.StartsWith("\"") && lsToken.TrimEnd('"').EndsWith("*");
                 string[] laPhrase = words(lsToken);
+                if (laPhrase.Length == 0)
+                {
+                    throw new FormatException("Null or empty full-text predicate.");
+                }
                 return w => phrase(w, laPhrase, lbPrefix);
             }
 
             static bool phrase(string[] taWords, string[] taPhrase, bool tbPrefix)
             {
-                if (taPhrase.Length == 0)
-                {
-                    return false;
-                }
                 for (int i = 0; i + taPhrase.Length <= taWords.Length; i++)
                 {
                     int j = 0;

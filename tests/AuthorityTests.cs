@@ -1,0 +1,158 @@
+using System;
+using System.Data;
+using System.Linq;
+using KPCommon;
+using Xunit;
+
+namespace LegalDesk.Tests
+{
+    public class AuthorityTests
+    {
+        readonly TestMain m_oMain = TestMain.Start();
+        readonly string x = Modal.Word(), y = Modal.Word(), z = Modal.Word();
+
+        CAuthorities Authorities
+        {
+            get { return m_oMain.getoAuthorities(); }
+        }
+
+        int add(string tsAppellant, string tsCircuit, string tsCourt, DateTime tdDecided, int tiVolume = 410, string tsReporter = "U.S.", int tiPage = 113)
+        {
+            CAuthorities a = Authorities;
+            a.setAuthId(-1);
+            a.setAppellant(tsAppellant);
+            a.setAppellee("State");
+            a.setVolume(tiVolume);
+            a.setReporter(tsReporter);
+            a.setPage(tiPage);
+            a.setCircuit(tsCircuit);
+            a.setCourt(tsCourt);
+            a.setDecided(tdDecided);
+            a.setGlobalSynopsis("synopsis");
+            return a.addAuthorityInfo();
+        }
+
+        // Job 6: the raw and formatted text, as the program stores them.
+        void storeText(int tiAuthId, string tsText)
+        {
+            EvviDor.CGeneral g = m_oMain.getoGeneral();
+            foreach (string lsTable in new[] { "RawAuthorityData (nAuthID, mRawAuthority) VALUES (" + tiAuthId + ", @mRawAuthority)",
+                                               "TextAuthorityData (nAuthID, mTextAuthority) VALUES (" + tiAuthId + ", @mTextAuthority)" })
+            {
+                g.prepCommand("INSERT INTO kp_a.dbo." + lsTable, tsText.ToUpper(), tsText);
+                Assert.Equal(1, g.ExecNonSelectQuery(g.m_gCmd.CommandText, true, false));
+            }
+        }
+
+        int[] ids(DataSet tdsResult)
+        {
+            return tdsResult == null ? new int[0] : tdsResult.Tables[0].Rows.Cast<DataRow>().Select(r => (int)r["nAuthID"]).OrderBy(i => i).ToArray();
+        }
+
+        [Fact]
+        public void StoredTextIsFoundBySearchAndCitation()
+        {
+            int liId = add("Roe " + x, "5th Cir.", "", new DateTime(1973, 1, 22), 999, "F.3d", 7);
+            storeText(liId, x + " relies on 410 U.S. 113.");
+            DataTable ldtRaw = m_oMain.getoGeneral().quickExec("SELECT mRawAuthority FROM kp_a.dbo.RawAuthorityData WHERE nAuthID=" + liId);
+            Assert.Equal((x + " relies on 410 U.S. 113.").ToUpper(), ldtRaw.Rows[0][0]);
+            Assert.Equal(new[] { liId }, ids(Authorities.searchAuthority(x)));
+            Assert.Contains(liId, ids(Authorities.cmdShep("410 U.S. 113")));
+            Assert.DoesNotContain(liId, ids(Authorities.cmdShep("410 U.S. 114")));
+        }
+
+        [Fact]
+        public void SearchTurnsTheQueryIntoFullTextConditions()
+        {
+            int a = add("A " + x, "5th Cir.", "D. Tex.", new DateTime(2001, 5, 1));
+            int b = add("B " + x, "9th Cir.", "", new DateTime(1999, 3, 2));
+            int c = add("C " + x, "9th Cir.", "", new DateTime(2005, 1, 1));
+            storeText(a, x + " " + y + " due process");
+            storeText(b, x + " " + z);
+            storeText(c, y + " " + z + " process due");
+            Assert.Equal(new[] { a, b }, ids(Authorities.searchAuthority(x)));
+            Assert.Equal(2, Authorities.getHits());
+            Assert.Equal(new[] { a }, ids(Authorities.searchAuthority(x + " " + y)));
+            Assert.Equal(new[] { a }, ids(Authorities.searchAuthority(x + " +" + y)));
+            Assert.Equal(new[] { b }, ids(Authorities.searchAuthority(x + " -" + y)));
+            Assert.Equal(new[] { a, b, c }, ids(Authorities.searchAuthority(x + " ^" + y)));
+            Assert.Equal(new[] { b }, ids(Authorities.searchAuthority(x + " AND NOT " + y)));
+            Assert.Equal(new[] { b }, ids(Authorities.searchAuthority(x + " but not " + y)));
+            Assert.Equal(new[] { a, b, c }, ids(Authorities.searchAuthority(x + " or " + z)));
+            Assert.Equal(new[] { a }, ids(Authorities.searchAuthority("\"" + y + " due process\" " + x)));
+            Assert.Equal(new[] { a }, ids(Authorities.searchAuthority(x + " " + y.Substring(0, 6) + "*")));
+            Authorities.setOptAnd(false);
+            Assert.Equal(new[] { a, b, c }, ids(Authorities.searchAuthority(x + " " + y)));
+            Authorities.setOptAnd(true);
+            Assert.Equal(new[] { a, b, c }, ids(Authorities.searchAuthority(x + " nothing " + z, false)));
+        }
+
+        [Fact]
+        public void SearchFiltersAndResultColumns()
+        {
+            int a = add("A " + x, "5th Cir.", "D. Tex.", new DateTime(2001, 5, 1));
+            int b = add("B " + x, "9th Cir.", "", new DateTime(1999, 3, 2));
+            storeText(a, x);
+            storeText(b, x);
+            Authorities.setSearchDate(new DateTime(2000, 1, 1));
+            Authorities.setSearchBefore(true);
+            Assert.Equal(new[] { b }, ids(Authorities.searchAuthority(x)));
+            Authorities.setSearchBefore(false);
+            Assert.Equal(new[] { a }, ids(Authorities.searchAuthority(x)));
+            Authorities.setSearchDate(new DateTime(1900, 1, 1));
+            Authorities.setSearchCircuit("9th Cir.");
+            Assert.Equal(new[] { b }, ids(Authorities.searchAuthority(x)));
+            Authorities.setSearchCircuit("");
+            Authorities.setSearchCourt("D. Tex.");
+            DataRow r = Authorities.searchAuthority(x).Tables[0].Rows[0];
+            Assert.Equal(a, r["nAuthID"]);
+            Assert.Equal("410 U.S. 113", r["cCitation"]);
+            Assert.Equal("5th Cir.D. Tex.", r["CourtSort"]);
+            Assert.Equal(new DateTime(2001, 5, 1).ToString("o"), r["DateSort"]);
+            Assert.Equal("", r["cWrit"]);
+        }
+
+        [Fact]
+        public void BlankOrFailingSearches()
+        {
+            Assert.Null(Authorities.searchAuthority("   "));
+            int a = add("A " + x, "", "", DateTime.Today);
+            storeText(a, x);
+            Assert.Equal(1, Authorities.searchAuthority(x).Tables[0].Rows.Count);
+            // A condition that does not parse is an SQL error: no result, no hits.
+            Assert.Null(Authorities.searchAuthority("\"\""));
+            Assert.Equal(0, Authorities.getHits());
+            Assert.Contains("full-text predicate", m_oMain.getoGeneral().getSQLError());
+        }
+
+        [Fact]
+        public void AddReturnsNewIdOrTheStoredOne()
+        {
+            int a = add("Miranda " + x, "", "", new DateTime(1966, 6, 13), 384, "U.S.", 436);
+            Assert.True(a > 0);
+            Assert.Equal(a, add("Miranda " + x, "", "", new DateTime(1966, 6, 13), 384, "U.S.", 436));
+            Assert.NotEqual(a, add("Miranda " + x, "", "", new DateTime(1966, 6, 13), 384, "U.S.", 437));
+        }
+
+        [Fact]
+        public void UpdateStoresFieldsSynopsisAndTexasWrit()
+        {
+            EvviDor.CGeneral g = m_oMain.getoGeneral();
+            int a = add("Old " + x, "", "", DateTime.Today);
+            Authorities.setAuthId(a);
+            Authorities.setAppellant("New " + x);
+            Authorities.setCircuit("Tex.App.");
+            Authorities.setWrit("pet. ref'd");
+            Authorities.setPersonalSynopsis("first");
+            Assert.True(Authorities.updateAuthorityInfo());
+            DataRow r = g.quickExec("SELECT * FROM kp_a.dbo.AuthorityInfo WHERE nAuthID=" + a).Rows[0];
+            Assert.Equal("New " + x, r["cAppellant"]);
+            Assert.Equal("Tex.App.", r["cCircuit"]);
+            Assert.Equal("pet. ref'd", g.quickExec("SELECT cWrit FROM kp_a.dbo.TexasWrit WHERE nAuthID=" + a).Rows[0][0].ToString().Trim());
+            Authorities.setPersonalSynopsis("second");
+            Assert.True(Authorities.updateAuthorityInfo());
+            DataTable ldtSynopsis = g.quickExec("SELECT cPersonalSynopsis FROM personal.dbo.PersonalSynopsis WHERE nAuthID=" + a);
+            Assert.Equal(new[] { "second" }, ldtSynopsis.Rows.Cast<DataRow>().Select(s => s[0]));
+        }
+    }
+}

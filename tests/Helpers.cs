@@ -1,0 +1,79 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using EvviDor;
+using KPCommon;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace LegalDesk.Tests
+{
+    /// <summary>
+    /// The main window as the start builds it, with the objects it keeps to itself in reach.
+    /// </summary>
+    public class TestMain : frmMain
+    {
+        public CUsers Users { get { return m_loUsers; } }
+        public CTaxonomy Taxonomy { get { return m_loTaxonomy; } }
+        public CCrypto Crypto { get { return m_loCrypto; } }
+
+        public static TestMain Start()
+        {
+            TestMain loMain = new TestMain();
+            Assert.True(loMain.startUp());
+            return loMain;
+        }
+    }
+
+    public static class Modal
+    {
+        /// <summary>
+        /// Runs toAction; each modal window that opens meanwhile goes to toAnswer, which must
+        /// close it.
+        /// </summary>
+        public static void Answer(Action toAction, Action<Form> toAnswer)
+        {
+            HashSet<Form> laSeen = new HashSet<Form>();
+            Timer loTimer = new Timer { Interval = 100 };
+            loTimer.Tick += (sender, e) =>
+            {
+                foreach (Form loForm in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !laSeen.Contains(f)).ToList())
+                {
+                    laSeen.Add(loForm);
+                    toAnswer(loForm);
+                }
+            };
+            loTimer.Start();
+            try
+            {
+                toAction();
+            }
+            finally
+            {
+                loTimer.Stop();
+                loTimer.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// Runs toAction, answering every message box or dialog with tiResult; returns how many
+        /// there were.
+        /// </summary>
+        public static int Answer(Action toAction, DialogResult tiResult)
+        {
+            int liCount = 0;
+            Answer(toAction, f => { liCount++; f.DialogResult = tiResult; });
+            return liCount;
+        }
+
+        /// <summary>
+        /// A word found nowhere else, for the data of one test.
+        /// </summary>
+        public static string Word()
+        {
+            return "w" + new string(Guid.NewGuid().ToString("N").Where(char.IsLetter).Take(10).ToArray());
+        }
+    }
+}
