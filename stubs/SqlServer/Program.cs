@@ -46,6 +46,7 @@ namespace SqlServerStandIn
         public Session(TcpClient toClient, Engine toEngine)
         {
             m_oClient = toClient;
+            m_oClient.NoDelay = true;
             m_oStream = toClient.GetStream();
             m_oEngine = toEngine;
         }
@@ -119,6 +120,7 @@ namespace SqlServerStandIn
         void Send(TokenWriter toTokens)
         {
             byte[] laData = toTokens.ToArray();
+            MemoryStream loPackets = new MemoryStream();
             int liOffset = 0;
             do
             {
@@ -126,10 +128,12 @@ namespace SqlServerStandIn
                 bool lbLast = liOffset + liChunk >= laData.Length;
                 int liLength = liChunk + 8;
                 byte[] laHeader = { 0x04, (byte)(lbLast ? 0x01 : 0x00), (byte)(liLength >> 8), (byte)liLength, 0x00, 0x33, ++m_iPacketId, 0x00 };
-                m_oStream.Write(laHeader, 0, 8);
-                m_oStream.Write(laData, liOffset, liChunk);
+                loPackets.Write(laHeader, 0, 8);
+                loPackets.Write(laData, liOffset, liChunk);
                 liOffset += liChunk;
             } while (liOffset < laData.Length);
+            // One write a reply, so that no part of it waits for the client's acknowledgement.
+            loPackets.WriteTo(m_oStream);
             m_oStream.Flush();
         }
 
