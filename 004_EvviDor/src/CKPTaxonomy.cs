@@ -36,8 +36,12 @@ namespace EvviDor
             btnDelete.Text = "Delete";
             btnDelete.Click += btnDelete_Click;
             pnlButtons.Controls.AddRange(new Control[] { btnNew, btnNewChild, btnDelete });
+            foreach (Control loButton in pnlButtons.Controls)
+            {
+                loButton.AutoSize = true;
+            }
             pnlButtons.Dock = DockStyle.Bottom;
-            pnlButtons.Height = 32;
+            pnlButtons.AutoSize = true;
 
             treeView1.Dock = DockStyle.Fill;
             treeView1.HideSelection = false;
