@@ -20,8 +20,7 @@ namespace LegalDesk.Tests
 
         int add(string tsName, int tiParent = 0)
         {
-            Assert.True(T.cmdAdd(tsName, "", tiParent == 0 ? "" : tiParent.ToString()));
-            return T.getNameId();
+            return m_oMain.AddCategory(tsName, tiParent);
         }
 
         static TreeNode node(TreeView toTree, int tiId)

@@ -19,6 +19,13 @@ namespace LegalDesk.Tests
         public CTaxonomy Taxonomy { get { return m_loTaxonomy; } }
         public CCrypto Crypto { get { return m_loCrypto; } }
 
+        // A category under tiParent (0: at the top), by cmdAdd; its new id.
+        public int AddCategory(string tsName, int tiParent = 0)
+        {
+            Assert.True(m_loTaxonomy.cmdAdd(tsName, "", tiParent == 0 ? "" : tiParent.ToString()));
+            return m_loTaxonomy.getNameId();
+        }
+
         public static TestMain Start()
         {
             TestMain loMain = new TestMain();

@@ -19,8 +19,7 @@ namespace LegalDesk.Tests
 
         int add(string tsName, int tiParent = 0)
         {
-            Assert.True(T.cmdAdd(tsName, "", tiParent == 0 ? "" : tiParent.ToString()));
-            return T.getNameId();
+            return m_oMain.AddCategory(tsName, tiParent);
         }
 
         int level(int tiId)
