@@ -53,9 +53,11 @@ namespace LegalDesk.Tests
         public void StoredTextIsFoundBySearchAndCitation()
         {
             int liId = add("Roe " + x, "5th Cir.", "", new DateTime(1973, 1, 22), 999, "F.3d", 7);
-            storeText(liId, x + " relies on 410 U.S. 113.");
+            // Long enough to cross several packets each way.
+            string lsText = string.Concat(Enumerable.Repeat("The court held. ", 2000)) + x + " relies on 410 U.S. 113.";
+            storeText(liId, lsText);
             DataTable ldtRaw = m_oMain.getoGeneral().quickExec("SELECT mRawAuthority FROM kp_a.dbo.RawAuthorityData WHERE nAuthID=" + liId);
-            Assert.Equal((x + " relies on 410 U.S. 113.").ToUpper(), ldtRaw.Rows[0][0]);
+            Assert.Equal(lsText.ToUpper(), ldtRaw.Rows[0][0]);
             Assert.Equal(new[] { liId }, ids(Authorities.searchAuthority(x)));
             Assert.Contains(liId, ids(Authorities.cmdShep("410 U.S. 113")));
             Assert.DoesNotContain(liId, ids(Authorities.cmdShep("410 U.S. 114")));
@@ -110,6 +112,9 @@ namespace LegalDesk.Tests
             Assert.Equal("5th Cir.D. Tex.", r["CourtSort"]);
             Assert.Equal(new DateTime(2001, 5, 1).ToString("o"), r["DateSort"]);
             Assert.Equal("", r["cWrit"]);
+            // Without a date the row sorts first.
+            m_oMain.getoGeneral().ExecNonSelectQuery("UPDATE kp_a.dbo.AuthorityInfo SET dDecided=NULL WHERE nAuthID=" + a, false, false);
+            Assert.Equal(new DateTime(1800, 1, 1, 1, 1, 1).ToString("o"), Authorities.searchAuthority(x).Tables[0].Rows[0]["DateSort"]);
         }
 
         [Fact]
