@@ -109,6 +109,7 @@ namespace IxleLia
             }
             catch (InvalidOperationException)
             {
+                // An empty statement (resetLevels asks one first) has nothing to run.
             }
             return ldtReturn;
         }
