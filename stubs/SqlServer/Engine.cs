@@ -541,18 +541,16 @@ namespace SqlServerStandIn
                 }
                 toResult.Rows.Add(laRow);
             }
-            foreach (Column loColumn in toResult.Columns)
+            for (int i = 0; i < toResult.Columns.Count; i++)
             {
+                Column loColumn = toResult.Columns[i];
                 if (loColumn.Type == 0)
                 {
                     loColumn.Type = 0x26;
                 }
-                loColumn.Size = (byte)(loColumn.Type == 0x68 ? 1 : loColumn.Type == 0x6D || loColumn.Type == 0x6F ? 8 : 4);
-                if (loColumn.Type == 0x26)
-                {
-                    loColumn.Size = toResult.Columns.Count > 0 && toResult.Rows.All(r => r[toResult.Columns.IndexOf(loColumn)] == null ||
-                        Math.Abs(Convert.ToDouble(r[toResult.Columns.IndexOf(loColumn)])) <= int.MaxValue) ? (byte)4 : (byte)8;
-                }
+                // Integers are INT unless a value needs BIGINT.
+                bool lbWide = loColumn.Type == 0x26 && toResult.Rows.Any(r => r[i] != null && Math.Abs(Convert.ToDouble(r[i])) > int.MaxValue);
+                loColumn.Size = (byte)(loColumn.Type == 0x68 ? 1 : loColumn.Type == 0x6D || loColumn.Type == 0x6F || lbWide ? 8 : 4);
             }
         }
 
