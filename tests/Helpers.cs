@@ -43,15 +43,39 @@ namespace LegalDesk.Tests
         public static void Answer(Action toAction, Action<Form> toAnswer)
         {
             HashSet<Form> laSeen = new HashSet<Form>();
-            Timer loTimer = new Timer { Interval = 100 };
-            loTimer.Tick += (sender, e) =>
+            Ticking(toAction, () =>
             {
                 foreach (Form loForm in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !laSeen.Contains(f)).ToList())
                 {
                     laSeen.Add(loForm);
                     toAnswer(loForm);
                 }
-            };
+            });
+        }
+
+        /// <summary>
+        /// Runs toAction; each timer tick hands the open modal window to the next of taTurns, so
+        /// that the window's loop sees what each turn did (a DialogResult closes it) before the
+        /// next. Once the turns are spent, the window is closed.
+        /// </summary>
+        public static void Turns(Action toAction, params Action<Form>[] taTurns)
+        {
+            int liTurn = 0;
+            Ticking(toAction, () =>
+            {
+                Form loForm = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                if (loForm != null)
+                {
+                    if (liTurn < taTurns.Length) taTurns[liTurn++](loForm); else loForm.Close();
+                }
+            });
+        }
+
+        // Runs toAction with toTick called every 100 ms by the window loop meanwhile.
+        static void Ticking(Action toAction, Action toTick)
+        {
+            Timer loTimer = new Timer { Interval = 100 };
+            loTimer.Tick += (sender, e) => toTick();
             loTimer.Start();
             try
             {

@@ -81,14 +81,14 @@ namespace LegalDesk.Tests
             frmWebInfo w = open();
             DialogResult liResult = DialogResult.None;
             bool lbStillOpen = false;
-            Modal.Answer(() => liResult = w.ShowDialog(), f =>
-            {
-                click(f, "btnOK");
-                click(f, "btnCancel");
-                Application.DoEvents();
-                lbStillOpen = f.Visible && find(f, "btnOK").Text == "&Edit";
-                click(f, "btnCancel");
-            });
+            Modal.Turns(() => liResult = w.ShowDialog(),
+                f => click(f, "btnOK"),
+                f => click(f, "btnCancel"),
+                f =>
+                {
+                    lbStillOpen = find(f, "btnOK").Text == "&Edit";
+                    click(f, "btnCancel");
+                });
             Assert.True(lbStillOpen);
             Assert.Equal(DialogResult.Cancel, liResult);
         }

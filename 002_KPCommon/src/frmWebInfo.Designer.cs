@@ -268,6 +268,7 @@ namespace KPCommon
             // 
             // btnCancel
             // 
+            this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.CNetHelpProvider.SetHelpKeyword(this.btnCancel, "KPCommon_Form_frmWebInfo.htm#frmWebInfo_btnCancel");
             this.CNetHelpProvider.SetHelpNavigator(this.btnCancel, System.Windows.Forms.HelpNavigator.Topic);
             this.btnCancel.Location = new System.Drawing.Point(543, 325);

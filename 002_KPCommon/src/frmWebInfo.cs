@@ -18,6 +18,10 @@ namespace KPCommon
         public frmWebInfo()
         {
             InitializeComponent();
+            // As the CancelButton, btnCancel carries DialogResult.Cancel, which closes the dialog
+            // before btnCancel_Click runs; the handler sets the form's result itself, so that
+            // Cancel in edit mode only goes back to view mode.
+            btnCancel.DialogResult = DialogResult.None;
         }
 
         public virtual void finishSetup()
