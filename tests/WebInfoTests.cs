@@ -105,12 +105,14 @@ namespace LegalDesk.Tests
                 click(f, "btnOK");
                 find(f, "txtDirectoryDescription").Text = lsWord;
                 find(f, "txtURL").Text = "http://b.example/y";
+                find(f, "txtPersonalSynopsis").Text = "mine";
                 click(f, "btnOK");
             });
             int liId = a.getAuthId();
             Assert.True(liId > 0);
             EvviDor.CGeneral g = m_oMain.getoGeneral();
             Assert.Equal(lsWord, g.quickExec("SELECT cAppellant FROM kp_a.dbo.AuthorityInfo WHERE nAuthID=" + liId).Rows[0][0]);
+            Assert.Equal("mine", g.quickExec("SELECT cPersonalSynopsis FROM personal.dbo.PersonalSynopsis WHERE nAuthID=" + liId).Rows[0][0]);
             // Saved again, the same authority is updated.
             Modal.Answer(() => m_oMain.MainMenuStrip.Items["mnuWebDocument"].PerformClick(), f =>
             {

@@ -168,10 +168,8 @@ namespace KPCommon
                 {
                     m_loAuthorities.setAuthId(m_loAuthorities.addAuthorityInfo());
                 }
-                else
-                {
-                    m_loAuthorities.updateAuthorityInfo();
-                }
+                // Only the update stores the personal synopsis, so a new one is updated too.
+                m_loAuthorities.updateAuthorityInfo();
                 showStatus();
             }
         }
