@@ -8,21 +8,8 @@ using Xunit;
 
 namespace LegalDesk.Tests
 {
-    public class CategoriesTests
+    public class CategoriesTests : CategoryTestBase
     {
-        readonly TestMain m_oMain = TestMain.Start();
-        readonly string w = Modal.Word();
-
-        CTaxonomy T
-        {
-            get { return m_oMain.Taxonomy; }
-        }
-
-        int add(string tsName, int tiParent = 0)
-        {
-            return m_oMain.AddCategory(tsName, tiParent);
-        }
-
         static TreeNode node(TreeView toTree, int tiId)
         {
             return toTree.Nodes.Find(tiId.ToString().PadLeft(6, '0'), true).Single();

@@ -34,6 +34,25 @@ namespace LegalDesk.Tests
         }
     }
 
+    /// <summary>
+    /// The started main window, its category tree as T, and a word for the test's categories.
+    /// </summary>
+    public abstract class CategoryTestBase
+    {
+        protected readonly TestMain m_oMain = TestMain.Start();
+        protected readonly string w = Modal.Word();
+
+        protected CTaxonomy T
+        {
+            get { return m_oMain.Taxonomy; }
+        }
+
+        protected int add(string tsName, int tiParent = 0)
+        {
+            return m_oMain.AddCategory(tsName, tiParent);
+        }
+    }
+
     public static class Modal
     {
         /// <summary>

@@ -7,21 +7,8 @@ using Xunit;
 
 namespace LegalDesk.Tests
 {
-    public class TaxonomyTests
+    public class TaxonomyTests : CategoryTestBase
     {
-        readonly TestMain m_oMain = TestMain.Start();
-        readonly string w = Modal.Word();
-
-        CTaxonomy T
-        {
-            get { return m_oMain.Taxonomy; }
-        }
-
-        int add(string tsName, int tiParent = 0)
-        {
-            return m_oMain.AddCategory(tsName, tiParent);
-        }
-
         int level(int tiId)
         {
             return (int)m_oMain.getoGeneral().quickExec("SELECT nLevelId FROM personal.dbo.Taxonomy WHERE nNameId=" + tiId).Rows[0][0];
