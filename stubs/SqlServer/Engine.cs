@@ -452,7 +452,8 @@ namespace SqlServerStandIn
 
         /// <summary>
         /// CREATE TABLE in SQLite's words: IDENTITY is the auto-numbered key, text columns
-        /// compare as the server's default collation does, and a BIT default of '\0' is 0.
+        /// compare as the server's default collation does and keep to their length, and a BIT
+        /// default of '\0' is 0.
         /// </summary>
         string createTable(List<Token> t)
         {
@@ -491,7 +492,11 @@ namespace SqlServerStandIn
                 string lsType = string.Join("", d.Skip(1).Take(liTypeEnd - 1).Select(x => x.Text));
                 string lsRest = string.Join(" ", d.Skip(liTypeEnd).Select(x => x.Text == "'\\0'" ? "0" : x.Text));
                 bool lbText = Regex.IsMatch(lsType, "CHAR|TEXT", RegexOptions.IgnoreCase);
-                laColumns.Add("\"" + d[0].Text + "\" " + lsType + (lbText ? " COLLATE SERVER " : " ") + lsRest);
+                // Text longer than a CHAR(n) column, trailing spaces aside, is refused.
+                Match loLength = Regex.Match(lsType, @"CHAR\((\d+)\)", RegexOptions.IgnoreCase);
+                string lsCheck = loLength.Success ? " CONSTRAINT \"String or binary data would be truncated\" CHECK (length(rtrim(\"" +
+                    d[0].Text + "\")) <= " + loLength.Groups[1].Value + ")" : "";
+                laColumns.Add("\"" + d[0].Text + "\" " + lsType + (lbText ? " COLLATE SERVER " : " ") + lsRest + lsCheck);
             }
             return "CREATE TABLE " + lsTable + " (" + string.Join(", ", laColumns) + ")";
         }
