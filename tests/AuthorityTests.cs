@@ -16,7 +16,7 @@ namespace LegalDesk.Tests
             get { return m_oMain.getoAuthorities(); }
         }
 
-        int add(string tsAppellant, string tsCircuit, string tsCourt, DateTime tdDecided, int tiVolume = 410, string tsReporter = "U.S.", int tiPage = 113)
+        int add(string tsAppellant, string tsCircuit, string tsCourt, DateTime tdDecided, int tiVolume = 410, string tsReporter = "U.S.", int tiPage = 113, string tsSynopsis = "synopsis")
         {
             CAuthorities a = Authorities;
             a.setAuthId(-1);
@@ -28,7 +28,7 @@ namespace LegalDesk.Tests
             a.setCircuit(tsCircuit);
             a.setCourt(tsCourt);
             a.setDecided(tdDecided);
-            a.setGlobalSynopsis("synopsis");
+            a.setGlobalSynopsis(tsSynopsis);
             return a.addAuthorityInfo();
         }
 
@@ -76,6 +76,7 @@ namespace LegalDesk.Tests
             Assert.Equal(2, Authorities.getHits());
             Assert.Equal(new[] { a }, ids(Authorities.searchAuthority(x + " " + y)));
             Assert.Equal(new[] { a }, ids(Authorities.searchAuthority(x + " +" + y)));
+            Assert.Equal(new[] { a }, ids(Authorities.searchAuthority(x + " + " + y)));
             Assert.Equal(new[] { b }, ids(Authorities.searchAuthority(x + " -" + y)));
             Assert.Equal(new[] { a, b, c }, ids(Authorities.searchAuthority(x + " ^" + y)));
             Assert.Equal(new[] { b }, ids(Authorities.searchAuthority(x + " AND NOT " + y)));
@@ -101,6 +102,10 @@ namespace LegalDesk.Tests
             Assert.Equal(new[] { b }, ids(Authorities.searchAuthority(x)));
             Authorities.setSearchBefore(false);
             Assert.Equal(new[] { a }, ids(Authorities.searchAuthority(x)));
+            // 12 April 2001 is not read as 4 December where the culture writes the day first.
+            Authorities.setSearchDate(new DateTime(2001, 4, 12));
+            Authorities.setSearchBefore(true);
+            Culture.Run("en-GB", () => Assert.Equal(new[] { b }, ids(Authorities.searchAuthority(x))));
             Authorities.setSearchDate(new DateTime(1900, 1, 1));
             Authorities.setSearchCircuit("9th Cir.");
             Assert.Equal(new[] { b }, ids(Authorities.searchAuthority(x)));
@@ -137,6 +142,10 @@ namespace LegalDesk.Tests
             Assert.True(a > 0);
             Assert.Equal(a, add("Miranda " + x, "", "", new DateTime(1966, 6, 13), 384, "U.S.", 436));
             Assert.NotEqual(a, add("Miranda " + x, "", "", new DateTime(1966, 6, 13), 384, "U.S.", 437));
+            // The synopsis column takes the first 80 characters.
+            int l = add("Long " + x, "", "", DateTime.Today, 1, "U.S.", 1, new string('s', 100));
+            Assert.True(l > 0);
+            Assert.Equal(new string('s', 80), m_oMain.getoGeneral().quickExec("SELECT cSynopsis FROM kp_a.dbo.AuthorityInfo WHERE nAuthID=" + l).Rows[0][0]);
         }
 
         [Fact]
@@ -158,6 +167,16 @@ namespace LegalDesk.Tests
             Assert.True(Authorities.updateAuthorityInfo());
             DataTable ldtSynopsis = g.quickExec("SELECT cPersonalSynopsis FROM personal.dbo.PersonalSynopsis WHERE nAuthID=" + a);
             Assert.Equal(new[] { "second" }, ldtSynopsis.Rows.Cast<DataRow>().Select(s => s[0]));
+            // The id given is the authority updated, with a synopsis longer than the column.
+            int b = add("B " + x, "", "", DateTime.Today);
+            Authorities.setAuthId(a);
+            Authorities.setAppellant("For B " + x);
+            Authorities.setGlobalSynopsis(new string('g', 100));
+            Authorities.setPersonalSynopsis("b's");
+            Assert.True(Authorities.updateAuthorityInfo(b));
+            Assert.Equal("For B " + x, g.quickExec("SELECT cAppellant FROM kp_a.dbo.AuthorityInfo WHERE nAuthID=" + b).Rows[0][0]);
+            Assert.Equal("New " + x, g.quickExec("SELECT cAppellant FROM kp_a.dbo.AuthorityInfo WHERE nAuthID=" + a).Rows[0][0]);
+            Assert.Equal("b's", g.quickExec("SELECT cPersonalSynopsis FROM personal.dbo.PersonalSynopsis WHERE nAuthID=" + b).Rows[0][0]);
         }
     }
 }

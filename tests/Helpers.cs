@@ -53,6 +53,24 @@ namespace LegalDesk.Tests
         }
     }
 
+    public static class Culture
+    {
+        // Runs toAction with the thread's culture set to tsName.
+        public static void Run(string tsName, Action toAction)
+        {
+            System.Globalization.CultureInfo loCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(tsName);
+            try
+            {
+                toAction();
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = loCulture;
+            }
+        }
+    }
+
     public static class Modal
     {
         /// <summary>

@@ -86,7 +86,7 @@ namespace IxleLia
                         foreach (DataRow authRow in csrAuthorities.Tables[0].Rows)
                         {
                             authRow["cCitation"] = generateCitation(System.Convert.ToString(authRow["nVolume"]),
-                                (string)authRow["cReporter"],
+                                System.Convert.ToString(authRow["cReporter"]),
                                 System.Convert.ToString(authRow["nPage"]));
                             if (authRow["cWrit"] is System.DBNull)
                             {
@@ -294,6 +294,13 @@ namespace IxleLia
                                 lsTempStr = lsTempStr.Substring(1, lsTempStr.Length - 1);
                                 operatorStr = "^";
                             }
+                            // A sign that stands alone, as in "tax + fraud", is kept for the term
+                            // after it, as a word operator is.
+                            if (lsTempStr.Trim() == string.Empty)
+                            {
+                                lsNextOperator = operatorStr;
+                                continue;
+                            }
                             // The symbol is converted to the CONTAINS keyword. A term with no
                             // explicit operator uses AND when m_glOptAnd is set, and OR otherwise.
                             switch (operatorStr) 
@@ -397,7 +404,7 @@ namespace IxleLia
                         {
                             lsQuery = lsQuery + ">=";
                         }
-                        lsQuery = lsQuery + "'" + m_gdSearchDate.ToString() + "'";
+                        lsQuery = lsQuery + "'" + m_gdSearchDate.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture) + "'";
                     }
 
                     // An empty circuit or court string means that filter is not applied. Single
@@ -442,7 +449,7 @@ namespace IxleLia
                             foreach (DataRow authRow in csrSearchData.Tables[0].Rows)
                             {
                                 authRow["cCitation"] = generateCitation(System.Convert.ToString(authRow["nVolume"]),
-                                    (string)authRow["cReporter"],
+                                    System.Convert.ToString(authRow["cReporter"]),
                                     System.Convert.ToString(authRow["nPage"]));
                                 if (authRow["cWrit"] is System.DBNull)
                                 {
@@ -492,9 +499,7 @@ namespace IxleLia
 
                     m_gsAnt = m_gsAppellant.PadRight(20, ' ').Substring(0, 20);
                     m_gsEE = m_gsAppellee.PadRight(20, ' ').Substring(0, 20);
-                    // The synopsis is only padded to at least 80 characters, never truncated, so
-                    // longer text is sent as it is to the VARCHAR(80) column.
-                    m_gsGlobalSynopsis = m_gsGlobalSynopsis.PadRight(80, ' ');
+                    m_gsGlobalSynopsis = m_gsGlobalSynopsis.PadRight(80, ' ').Substring(0, 80);
 
                     m_gdDateAdded = DateTime.Today;
 
@@ -610,6 +615,11 @@ namespace IxleLia
                     {
                         m_gsGlobalSynopsis = " ";
                     }
+                    // The synopsis column holds 80 characters.
+                    if (m_gsGlobalSynopsis.Length > 80)
+                    {
+                        m_gsGlobalSynopsis = m_gsGlobalSynopsis.Substring(0, 80);
+                    }
                     try
                     {
                         // Dates earlier than 1799-01-01 are raised to this value before they are
@@ -621,7 +631,7 @@ namespace IxleLia
                         // nAuthId has a unique index.
                         bool lbInsert = true;
                         string lsQuery = "SELECT cPersonalSynopsis FROM " + m_gsPersonalSynopsisDB.Trim() +
-                            " WHERE " + m_gsPersonalSynopsisDB.Trim() + ".nAuthID=" + m_giAuthId.ToString();
+                            " WHERE " + m_gsPersonalSynopsisDB.Trim() + ".nAuthID=" + tiAuthId.ToString();
                         DataSet csrPersonalSynopsisData = new DataSet();
                         csrPersonalSynopsisData = m_loGeneral.ExecSQL(lsQuery, csrPersonalSynopsisData, 0);
                         if (csrPersonalSynopsisData.Tables[0].Rows.Count > 0)
@@ -644,18 +654,18 @@ namespace IxleLia
                                 m_gsInfoDB.Trim() + ".cCause=@lsCause, " + m_gsInfoDB.Trim() +
                                 ".cSynopsis=@lsSynopsis, " + m_gsInfoDB.Trim() + ".cUser=@lsUser, " +
                                 m_gsInfoDB.Trim() + ".nType=@lnType WHERE " +
-                                m_gsInfoDB.Trim() + ".nAuthID=" + m_giAuthId.ToString() + ";";
+                                m_gsInfoDB.Trim() + ".nAuthID=" + tiAuthId.ToString() + ";";
                             if (lbInsert)
                             {
                                 lsQuery = lsQuery + "INSERT INTO " + m_gsPersonalSynopsisDB.Trim() +
-                                    " (nAuthId,cPersonalSynopsis) VALUES(" + m_giAuthId.ToString() +
+                                    " (nAuthId,cPersonalSynopsis) VALUES(" + tiAuthId.ToString() +
                                     ",@lsPersonalSynopsis)";
                             }
                             else
                             {
                                 lsQuery = lsQuery + "UPDATE " + m_gsPersonalSynopsisDB.Trim() +
                                     " SET " + m_gsPersonalSynopsisDB.Trim() + ".cPersonalSynopsis=@lsPersonalSynopsis" +
-                                    " WHERE " + m_gsPersonalSynopsisDB.Trim() + ".nAuthID=" + m_giAuthId.ToString();
+                                    " WHERE " + m_gsPersonalSynopsisDB.Trim() + ".nAuthID=" + tiAuthId.ToString();
                             }
                             m_loGeneral.m_gCmd = new SqlCommand(lsQuery, m_loGeneral.m_gConn);
                             m_loGeneral.m_gCmd.Parameters.Add("@lsAppellant", System.Data.SqlDbType.VarChar);
@@ -812,15 +822,15 @@ namespace IxleLia
 
             string lsFields = "(nAuthID INT NOT NULL DEFAULT '0',mTextAuthority TEXT NOT NULL)";
             m_loGeneral.setIndexString("CREATE UNIQUE INDEX nOrder ON " +
-                m_gsRawDB + "(nAuthId);CREATE FULLTEXT INDEX mTextAuthority ON " + 
-                m_gsInfoDB + "(mTextAuthority)");  // m_gsInfoDB Intentional
+                m_gsTextDB + "(nAuthId);CREATE FULLTEXT INDEX mTextAuthority ON " + 
+                m_gsTextDB + "(mTextAuthority)");
             // The full-text setup script sets the catalog and key index that CONTAINS and FREETEXT
             // on mTextAuthority depend on.
-            m_loGeneral.setFullText("USE " + m_loGeneral.getSQLDBName().Trim() + "; GO;" +
+            m_loGeneral.setFullText("USE " + m_loGeneral.getSQLDBName().Trim() + ";" +
                 "CREATE UNIQUE INDEX ui_AuthorityId ON " + m_gsTextDB.Trim() +
-                "(nAuthId);" + "FULLTEXT CATALOG ft AS DEFAULT;" +
+                "(nAuthId);" + "CREATE FULLTEXT CATALOG ft AS DEFAULT;" +
                 "CREATE FULLTEXT INDEX ON " + m_gsTextDB.Trim() +
-                "(mTextAuthority); KEY INDEX ui_AuthorityId;GO");
+                "(mTextAuthority) KEY INDEX ui_AuthorityId");
 
             bool lbRetValue = m_loGeneral.checkSQLTable("TextAuthorityData", lsFields);
 
@@ -863,7 +873,7 @@ namespace IxleLia
 
             string lsFields = "(nAuthID INT NOT NULL DEFAULT '0',mRawAuthority TEXT NOT NULL)";
             m_loGeneral.setIndexString("CREATE UNIQUE INDEX nOrder ON " + m_gsRawDB + "(nAuthId);CREATE FULLTEXT " +
-                "INDEX mRawAuthority ON " + m_gsInfoDB + "(mRawAuthority)");
+                "INDEX mRawAuthority ON " + m_gsRawDB + "(mRawAuthority)");
 
             bool lbRetValue = m_loGeneral.checkSQLTable("RawAuthorityData", lsFields);
 
