@@ -83,10 +83,16 @@ namespace LegalDesk.Tests
             bool lbStillOpen = false;
             Modal.Turns(() => liResult = w.ShowDialog(),
                 f => click(f, "btnOK"),
-                f => click(f, "btnCancel"),
                 f =>
                 {
-                    lbStillOpen = find(f, "btnOK").Text == "&Edit";
+                    find(f, "txtPersonalSynopsis").Text = "dropped";
+                    click(f, "btnCancel");
+                },
+                f =>
+                {
+                    // Back in view mode, without what was typed.
+                    TextBox loPersonal = (TextBox)find(f, "txtPersonalSynopsis");
+                    lbStillOpen = find(f, "btnOK").Text == "&Edit" && loPersonal.Text == "" && loPersonal.ReadOnly;
                     click(f, "btnCancel");
                 });
             Assert.True(lbStillOpen);

@@ -111,7 +111,11 @@ namespace KPCommon
             }
             else
             {
+                // Back to view mode: what was typed is dropped, and the personal synopsis is
+                // read-only again.
+                getData();
                 btnOK.Text = "&Edit";
+                txtPersonalSynopsis.ReadOnly = true;
             }
         }
 
