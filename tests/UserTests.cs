@@ -15,12 +15,12 @@ namespace LegalDesk.Tests
             get { return m_oMain.Users; }
         }
 
-        int addClerk(string tsName, int tiLevel = 1)
+        int addClerk(string tsName, int tiLevel = 1, DateTime? tdAdded = null)
         {
             Users.setUserName(tsName);
             Users.setUserPass("clerkpw");
             Users.setUserLevel(tiLevel);
-            Users.setUserAdded(DateTime.Today);
+            Users.setUserAdded(tdAdded ?? DateTime.Today);
             Users.setUserModified(DateTime.Today);
             Assert.True(Users.addNewUser(-1, true, "TFFTFFTFFTFFTFF"));
             return Users.getUserId();
@@ -34,6 +34,9 @@ namespace LegalDesk.Tests
             Assert.False(Users.seekCurrentUser("NOBODY", "admin"));
             Assert.True(Users.checkPassword("admin"));
             Assert.False(Users.checkPassword("wrong"));
+            // Another user's password is not the current user's.
+            addClerk(Modal.Word().ToUpper());
+            Assert.False(Users.checkPassword("clerkpw"));
             Users.getRegistryLoginInfo("ADMIN");
             Assert.Equal("ADMIN", Users.getUID());
             Assert.Equal(m_oMain.Crypto.encode("admin"), Users.getPwd());
@@ -49,11 +52,13 @@ namespace LegalDesk.Tests
             int liId = addClerk(lsName, 7);
             Assert.True(liId > 1);
             Assert.Equal(liCount + 1, Users.getUserCount());
+            // Looking a user up leaves the administrator's own permissions.
+            Assert.Equal(liId, Users.seekUserName(lsName));
+            Assert.True(Users.getUserPermission("EDITTAXONOMY"));
             Assert.True(Users.seekCurrentUser(lsName, "clerkpw"));
             Assert.Equal("TFFTFFTFFTFFTFF", Users.getPermissions());
             Assert.False(Users.getUserPermission("EDITTAXONOMY"));
 
-            Assert.Equal(liId, Users.seekUserName(lsName));
             Assert.True(Users.seekUser(liId));
             Assert.Equal(lsName, Users.getUserName());
             Users.setUserLevel(8);
@@ -61,12 +66,30 @@ namespace LegalDesk.Tests
             Assert.True(Users.seekUser(liId));
             Assert.Equal(8, Users.getUserLevel());
             Assert.False(Users.seekUser(99999));
-
             DataTable ldtLevel = Users.getAllUsersManager(8).Tables[0];
             Assert.Contains(lsName, ldtLevel.Rows.Cast<DataRow>().Select(r => r["cUserName"].ToString()));
             Assert.True(ldtLevel.Rows.Cast<DataRow>().All(r => (int)r["nUserLevel"] == 8));
             Assert.True(Users.getAllUsers());
             Assert.Equal(Users.getUserCount(), Users.getAllUsersManager().Tables[0].Rows.Count);
+
+            // The user logged in keeps the password over a save.
+            Assert.True(Users.seekCurrentUser(lsName, "clerkpw"));
+            Assert.True(Users.updateUser(liId));
+            Assert.True(Users.seekCurrentUser(lsName, "clerkpw"));
+            // The id given is the row saved, not the user last added.
+            string lsOther = Modal.Word().ToUpper();
+            int liOther = addClerk(lsOther, 3);
+            Users.setUserName(lsName);
+            Users.setUserLevel(5);
+            Assert.True(Users.updateUser(liId));
+            Assert.True(Users.seekUser(liOther));
+            Assert.Equal(lsOther, Users.getUserName());
+            Assert.Equal(3, Users.getUserLevel());
+            // The date added is stored as given, whatever the machine's culture.
+            int liDated = 0;
+            Culture.Run("en-GB", () => liDated = addClerk(Modal.Word().ToUpper(), 1, new DateTime(2020, 1, 5)));
+            Assert.True(Users.seekUser(liDated));
+            Assert.Equal(new DateTime(2020, 1, 5), Users.getUserAdded());
 
             Assert.True(Users.deleteUser(lsName));
             Assert.False(Users.seekUser(liId));

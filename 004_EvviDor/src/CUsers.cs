@@ -1,5 +1,7 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace EvviDor
@@ -284,7 +286,10 @@ namespace EvviDor
             if ( openAppUser("checkPassword") )
             {
                 m_loCrypto.setGeneral( m_loGeneral ) ;
-                lsQuery = "SELECT cUserName FROM "+m_lsUserTable+" WHERE "+m_lsUserTable+".cUserPass='"+quoteSql( m_loCrypto.encode( tsValueToCheck) )+"'";
+                // Only the current user's own password passes.
+                lsQuery = "SELECT cUserName FROM "+m_lsUserTable+" WHERE "+m_lsUserTable+".cUserPass='"+quoteSql( m_loCrypto.encode( tsValueToCheck) )+"' AND "+m_lsUserTable+".cUserName=@lsCurrentUser";
+                m_loGeneral.m_gCmd = new SqlCommand( lsQuery , m_loGeneral.m_gConn ) ;
+                m_loGeneral.m_gCmd.Parameters.Add( "@lsCurrentUser" , SqlDbType.VarChar ).Value = m_gsCurrentUser ;
                 DataTable ltUsers = m_loGeneral.quickExec(lsQuery);
 
                 if ( ltUsers.Rows.Count > 0 )
@@ -311,7 +316,8 @@ namespace EvviDor
             bool lbReturn = false ;
             if ( tiUserId == -1 )
                 tiUserId = seekUserName( tsName.Trim() ) ;
-            if ( tiUserId > -1 )
+            // Ids start at 1; seekUserName answers 0 for a name it does not find.
+            if ( tiUserId > 0 )
             {
                 string lsQuery = "DELETE FROM " + m_lsUserTable + " WHERE nUser=" + tiUserId.ToString();
                 if ( m_loGeneral.ExecNonSelectQuery( lsQuery ) < 1 )
@@ -359,31 +365,34 @@ namespace EvviDor
 
                     if ( ltUser.Rows.Count > 0 )
                     {
-                        this.m_gsPermissions = "none";
-                        this.m_giUserLevel = -1;
-                        this.m_gsLocalUserName = "none";
-                        this.m_gsLocalUserPW = "none";
-                        this.m_gsUserSQLDB = "";
-                        this.m_gdUserAdded = System.DateTime.Today;
-                        this.m_gdUserModified = System.DateTime.Today;
+                        // The user found is read into a copy, so that the session's own user
+                        // keeps its permissions, level and credentials.
+                        CUsers loFound = (CUsers) MemberwiseClone();
+                        loFound.m_gsPermissions = "none";
+                        loFound.m_giUserLevel = -1;
+                        loFound.m_gsLocalUserName = "none";
+                        loFound.m_gsLocalUserPW = "none";
+                        loFound.m_gsUserSQLDB = "";
+                        loFound.m_gdUserAdded = System.DateTime.Today;
+                        loFound.m_gdUserModified = System.DateTime.Today;
 
                         try
                         {
                             liID = Convert.ToInt16( ltUser.Rows[0]["nUser"] ) ;
-                            this.m_gsPermissions = m_loCrypto.decode(ltUser.Rows[0]["cPermissions"].ToString()) ;
-                            this.m_giUserLevel = Convert.ToInt16(ltUser.Rows[0]["nUserLevel"]) ;
-                            this.m_gsLocalUserName = ltUser.Rows[0]["cLocalUserName"].ToString() ;
-                            this.m_gsLocalUserPW = m_loCrypto.decode(ltUser.Rows[0]["cUserPass"].ToString()) ;
-                            this.m_gsUserSQLDB = ltUser.Rows[0]["cUserSQLDB"].ToString() ;
+                            loFound.m_gsPermissions = m_loCrypto.decode(ltUser.Rows[0]["cPermissions"].ToString()) ;
+                            loFound.m_giUserLevel = Convert.ToInt16(ltUser.Rows[0]["nUserLevel"]) ;
+                            loFound.m_gsLocalUserName = ltUser.Rows[0]["cLocalUserName"].ToString() ;
+                            loFound.m_gsLocalUserPW = m_loCrypto.decode(ltUser.Rows[0]["cUserPass"].ToString()) ;
+                            loFound.m_gsUserSQLDB = ltUser.Rows[0]["cUserSQLDB"].ToString() ;
                             if ( ltUser.Rows[0]["dUserAdded"] != DBNull.Value )
                             {
-                                this.m_gdUserAdded = Convert.ToDateTime(ltUser.Rows[0]["dUserAdded"]);
+                                loFound.m_gdUserAdded = Convert.ToDateTime(ltUser.Rows[0]["dUserAdded"]);
                             }
                             if (ltUser.Rows[0]["dUserModified"] != DBNull.Value)
                             {
-                                this.m_gdUserModified = Convert.ToDateTime(ltUser.Rows[0]["dUserModified"]);
+                                loFound.m_gdUserModified = Convert.ToDateTime(ltUser.Rows[0]["dUserModified"]);
                             }
-                            setPermissions( m_gsPermissions ) ;
+                            loFound.setPermissions( loFound.m_gsPermissions ) ;
                         }
                         catch( Exception omErr )
                         {
@@ -415,8 +424,8 @@ namespace EvviDor
         public virtual void replaceUserPassword( string tsPassword )
         {
             m_loCrypto.setGeneral( m_loGeneral) ;
-            m_gsUserPass = m_loCrypto.encode( tsPassword ) ;
-            string lsQuery = "UPDATE " + m_lsUserTable + " SET " + m_lsUserTable + ".cUserPass='" + quoteSql( m_gsUserPass ) + "' WHERE " + m_lsUserTable + ".cUserName='" + quoteSql( m_gsCurrentUser ) + "'" ;
+            m_gsUserPass = tsPassword ;
+            string lsQuery = "UPDATE " + m_lsUserTable + " SET " + m_lsUserTable + ".cUserPass='" + quoteSql( m_loCrypto.encode( m_gsUserPass ) ) + "' WHERE " + m_lsUserTable + ".cUserName='" + quoteSql( m_gsCurrentUser ) + "'" ;
             if ( openAppUser() )
             {
                 if ( getUserPermission("EDITUSER") )
@@ -461,7 +470,8 @@ namespace EvviDor
                     {
                         DataRow ldrUser = ldsUsers.Tables[0].Rows[0];
                         m_gsUserName = tsName;
-                        m_gsUserPass = tsPassword;
+                        // Kept plain, as setUserPass keeps it: addNewUser encodes it on save.
+                        m_gsUserPass = m_loCrypto.decode( tsPassword );
                         m_giUserID = Convert.ToInt16(ldrUser["nUser"]) ;
                         m_gsLocalUserName = Convert.ToString(ldrUser["cLocalUserName"]) ;
                         m_gsUserSQLDB = Convert.ToString(ldrUser["cUserSQLDB"]) ;
@@ -551,12 +561,12 @@ namespace EvviDor
 
                 if ( tbAdding )
                 {
-                    lsQuery = "INSERT INTO " + m_lsUserTable + " (cUserName,nUserLevel,cUserPass,cUserSQLDB,mUserOpts,mUserFave,mUserNotes,cPermissions,dUserAdded,dUserModified) VALUES ('" + quoteSql( m_gsUserName.Trim() ) + "','" + m_giUserLevel.ToString() + "','" + quoteSql( m_loCrypto.encode( m_gsUserPass.Trim() ) ) + "','" + quoteSql( m_gsUserSQLDB.Trim() ) + "','" + quoteSql( m_gmUserOpts ) + "','" + quoteSql( m_gmUserFave ) + "','" + quoteSql( m_gmUserNotes ) + "','" + quoteSql( lsPermissions ) + "','" + m_gdUserAdded.ToString() + "','" + m_gdUserModified.ToString() + "')" ;
+                    lsQuery = "INSERT INTO " + m_lsUserTable + " (cUserName,nUserLevel,cUserPass,cUserSQLDB,mUserOpts,mUserFave,mUserNotes,cPermissions,dUserAdded,dUserModified) VALUES ('" + quoteSql( m_gsUserName.Trim() ) + "','" + m_giUserLevel.ToString() + "','" + quoteSql( m_loCrypto.encode( m_gsUserPass.Trim() ) ) + "','" + quoteSql( m_gsUserSQLDB.Trim() ) + "','" + quoteSql( m_gmUserOpts ) + "','" + quoteSql( m_gmUserFave ) + "','" + quoteSql( m_gmUserNotes ) + "','" + quoteSql( lsPermissions ) + "','" + m_gdUserAdded.ToString( "yyyy-MM-dd" , CultureInfo.InvariantCulture ) + "','" + m_gdUserModified.ToString( "yyyy-MM-dd" , CultureInfo.InvariantCulture ) + "')" ;
                 }
                 else
                 {
                     m_gsUserPass = m_gsUserPass.Trim();
-                    lsQuery = "UPDATE " + m_lsUserTable + " SET " + m_lsUserTable + ".cUserName='" + quoteSql( m_gsUserName ) + "'," + m_lsUserTable + ".nUserLevel='" + m_giUserLevel.ToString() + "'," + m_lsUserTable + ".cUserPass='" + quoteSql( m_loCrypto.encode( m_gsUserPass.Trim() ) ) + "'," + m_lsUserTable + ".cUserSQLDB='" + quoteSql( m_gsUserSQLDB.Trim() ) + "'," + m_lsUserTable + ".mUserOpts='" + quoteSql( m_gmUserOpts ) + "'," + m_lsUserTable + ".mUserFave='" + quoteSql( m_gmUserFave ) + "'," + m_lsUserTable + ".mUserNotes='" + quoteSql( m_gmUserNotes ) + "'," + m_lsUserTable + ".dUserModified='" + System.DateTime.Today.ToShortDateString() + "'," + m_lsUserTable + ".cPermissions='" + quoteSql( lsPermissions ) + "' WHERE " + m_lsUserTable + ".nUser=" + m_giUserID.ToString();
+                    lsQuery = "UPDATE " + m_lsUserTable + " SET " + m_lsUserTable + ".cUserName='" + quoteSql( m_gsUserName ) + "'," + m_lsUserTable + ".nUserLevel='" + m_giUserLevel.ToString() + "'," + m_lsUserTable + ".cUserPass='" + quoteSql( m_loCrypto.encode( m_gsUserPass.Trim() ) ) + "'," + m_lsUserTable + ".cUserSQLDB='" + quoteSql( m_gsUserSQLDB.Trim() ) + "'," + m_lsUserTable + ".mUserOpts='" + quoteSql( m_gmUserOpts ) + "'," + m_lsUserTable + ".mUserFave='" + quoteSql( m_gmUserFave ) + "'," + m_lsUserTable + ".mUserNotes='" + quoteSql( m_gmUserNotes ) + "'," + m_lsUserTable + ".dUserModified='" + System.DateTime.Today.ToString( "yyyy-MM-dd" , CultureInfo.InvariantCulture ) + "'," + m_lsUserTable + ".cPermissions='" + quoteSql( lsPermissions ) + "' WHERE " + m_lsUserTable + ".nUser=" + ( tiUserId == -1 ? m_giUserID : tiUserId ).ToString();
                 }
                 liInserted = m_loGeneral.ExecNonSelectQuery( lsQuery ) ;
                 if ( liInserted < 1 )
