@@ -183,6 +183,23 @@ namespace LegalDesk.Tests
             Assert.Equal("A" + w + "\\B" + w, tv.getFullPath());
             tv.setCheckBoxes(false);
             Assert.False(tv.CheckBoxes);
+
+            // A table handed in: the roots come from its root rows wherever they stand, and ids
+            // may run past 32767.
+            DataTable ldtTable = new DataTable();
+            ldtTable.Columns.Add("cName", typeof(string));
+            ldtTable.Columns.Add("nNameId", typeof(int));
+            ldtTable.Columns.Add("nParentId", typeof(int));
+            ldtTable.Rows.Add("Kid", 40001, 40000);
+            ldtTable.Rows.Add("Root", 40000, 0);
+            T.setdtTaxonomy(ldtTable);
+            tv.buildTaxonomy();
+            Assert.Equal("Root", tv.Nodes.Cast<TreeNode>().Single().Text);
+            tv.markExisting(40001);
+            Assert.Equal(1, tv.getCheckedNodes());
+            Assert.Equal(40001, T.getId(0));
+            tv.SelectedNode = node(tv, 40001);
+            Assert.Equal(40001, tv.getTaxonomyKey());
         }
     }
 }

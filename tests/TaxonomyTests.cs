@@ -28,6 +28,8 @@ namespace LegalDesk.Tests
             bool lbAdded = true;
             Assert.Equal(1, Modal.Answer(() => lbAdded = T.cmdAdd("<new>", "", ""), DialogResult.OK));
             Assert.False(lbAdded);
+            // With no category selected, a new child has nowhere to go.
+            Assert.Null(T.cmdAltNew(null).Parent);
             Assert.Equal("A" + w + "\\B" + w + "\\C" + w, T.backTrack(c));
 
             Assert.True(T.updateTree("B2" + w, b, a, true));
@@ -42,6 +44,10 @@ namespace LegalDesk.Tests
             Assert.True(T.isParent(e, c));
             Assert.False(T.isParent(c, e));
             Assert.False(T.isParent(a, c));
+            // modeTreeNodes moves C straight under A.
+            Assert.True(T.modeTreeNodes(c, a));
+            Assert.Equal(2, level(c));
+            Assert.Equal("A" + w + "\\C" + w, T.backTrack(c));
         }
 
         [Fact]

@@ -123,8 +123,8 @@ namespace EvviDor
         public virtual bool cmdMove(TreeNode toNode, TreeNode toTarget)
         {
             bool lbReturn = false;
-            int liNodeId = Convert.ToInt16(toNode.Name);
-            int liTargetId = Convert.ToInt16(toTarget.Name);
+            int liNodeId = Convert.ToInt32(toNode.Name);
+            int liTargetId = Convert.ToInt32(toTarget.Name);
             if (liNodeId != liTargetId && !treeView1.m_loTaxonomy.isParent(liNodeId, liTargetId))
             {
                 lbReturn = treeView1.m_loTaxonomy.updateTree(toNode.Text, liNodeId, liTargetId, false);
@@ -172,15 +172,15 @@ namespace EvviDor
             treeView1.AfterSelect(e);
             if (!e.CancelEdit && e.Label != null)
             {
-                string lsParentId = e.Node.Parent == null ? "" : Convert.ToInt16(e.Node.Parent.Name).ToString();
+                string lsParentId = e.Node.Parent == null ? "" : Convert.ToInt32(e.Node.Parent.Name).ToString();
                 if (e.Node.Text == "<new>")
                 {
                     treeView1.m_loTaxonomy.cmdAdd(e.Label, e.Node.Name, lsParentId);
                 }
                 else
                 {
-                    treeView1.m_loTaxonomy.updateTree(e.Label, Convert.ToInt16(e.Node.Name),
-                        lsParentId == "" ? 0 : Convert.ToInt16(lsParentId), true);
+                    treeView1.m_loTaxonomy.updateTree(e.Label, Convert.ToInt32(e.Node.Name),
+                        lsParentId == "" ? 0 : Convert.ToInt32(lsParentId), true);
                 }
                 // The node goes with the rebuild, so the tree leaves it as it is.
                 e.CancelEdit = true;

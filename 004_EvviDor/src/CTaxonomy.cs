@@ -108,7 +108,12 @@ namespace EvviDor
             loNode.Name = m_liMaxNode.ToString().PadLeft(6, '0');
             loNode.Text = "<new>";
 
-            // A node must be selected; the new node is added as its child.
+            // A node must be selected; the new node is added as its child. Without one, the new
+            // node is returned unattached.
+            if (tsTvw.SelectedNode == null)
+            {
+                return loNode;
+            }
             liReturn = tsTvw.SelectedNode.Nodes.Add(loNode);
             tsTvw.LabelEdit = true;
             // Selecting the new child makes BeginEdit open the label of that node.
@@ -119,9 +124,8 @@ namespace EvviDor
 
             if (loNode.Parent != null)
             {
-                // The parent's key is parsed as Int16, so it must be numeric text between -32768
-                // and 32767, e.g. "000042" gives 42.
-                liParentId = Convert.ToInt16(loNode.Parent.Name);
+                // The parent's key is numeric text, e.g. "000042" gives 42.
+                liParentId = Convert.ToInt32(loNode.Parent.Name);
             }
 
             m_giParentId = liParentId;
@@ -145,7 +149,7 @@ namespace EvviDor
 
             // An empty parent id means the top level, 0. Non-numeric or out-of-range text throws
             // here, before any try block.
-            if (tsParentId != "") { liParentId = Convert.ToInt16(tsParentId); }
+            if (tsParentId != "") { liParentId = Convert.ToInt32(tsParentId); }
 
             if (tsText.Trim() == "<new>")
             {
@@ -158,7 +162,7 @@ namespace EvviDor
                 if (openTaxonomy("cmdAdd"))
                 {
                     liParentId = 0;
-                    if (tsParentId != "") { liParentId = Convert.ToInt16(tsParentId); }
+                    if (tsParentId != "") { liParentId = Convert.ToInt32(tsParentId); }
 
                     // Duplicate check: same trimmed name under the same parent. Single quotes are
                     // doubled for the SQL literal.
@@ -174,6 +178,7 @@ namespace EvviDor
                     {
                         try
                         {
+                            m_giNameId = 0;
                             liLevelId = 0;
                             lsSQL = "SELECT MAX(nNameId) FROM " + m_lsTaxTable;
                             m_loGeneral.setSQLMessage("Max taxonomy id - gett");
@@ -346,7 +351,7 @@ namespace EvviDor
                         if (loDT.Rows.Count > 0)
                         {
                             liLevelId = (int)loDT.Rows[0]["nLevelId"] + 1;
-                            liParentId = (int)loDT.Rows[0]["nLevelId"];
+                            liParentId = (int)loDT.Rows[0]["nParentId"];
                         }
                         if (loDT != null)
                         {
@@ -361,7 +366,7 @@ namespace EvviDor
                             lsSQL = lsSQL + " WHERE " + m_lsTaxTable + ".nNameId=" + tiNodeId.ToString();
 
                             m_loGeneral.setSQLMessage("with updated taxonomy");
-                            m_loGeneral.ExecNonSelectQuery(lsSQL);
+                            lbReturn = m_loGeneral.ExecNonSelectQuery(lsSQL) > 0;
                         }
                     }
                     catch (Exception e)
@@ -598,7 +603,7 @@ namespace EvviDor
                         lsReturn = this.getCategory(tiNID);
                         tiNID = m_giParentId;
 
-                        if (lsReturn == "")
+                        if (lsReturn == "<not found>")
                         {
                             m_loGeneral.postMessage("oTaxonomy.backTrack::Cannot find parent: " + tiNID.ToString());
                         }

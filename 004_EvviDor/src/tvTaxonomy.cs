@@ -131,9 +131,8 @@ namespace EvviDor
             
             bool tbFound = false;
             // Node names hold the id padded to six digits, so "000042" parses to 42. The parse
-            // throws OverflowException for ids above 32767 and FormatException for a name that is
-            // not numeric.
-            int IDOnNode = Convert.ToInt16(tnNode.Name);
+            // throws FormatException for a name that is not numeric.
+            int IDOnNode = Convert.ToInt32(tnNode.Name);
             if (IDOnNode == tiID)
             {
                 tnNode.Checked = true;
@@ -237,8 +236,8 @@ namespace EvviDor
 
                 for (I = 0; I < tarrRows.Length; I++)
                 {
-                    tnNode.Text = this.m_loTaxonomy.getdtStringColumn(I, "cName").Trim();
-                    tnNode.Name = this.m_loTaxonomy.getdtIntColumn(I, "nNameId").ToString().PadLeft(6, '0');
+                    tnNode.Text = tarrRows[I]["cName"].ToString().Trim();
+                    tnNode.Name = tarrRows[I]["nNameId"].ToString().PadLeft(6, '0');
                     this.Nodes.Add(tnNode);
                     // A TreeNode can belong to only one collection, so a fresh node is created
                     // after each Add. Re-adding the same instance would throw.
@@ -250,7 +249,7 @@ namespace EvviDor
                 {
                     // Roots are populated only after all of them have been added. The index J
                     // matches the position of the root in Nodes because Nodes was cleared first.
-                    this.populate(Convert.ToInt16(this.Nodes[J].Name), this.m_loTaxonomy.getdtTaxonomy(), this.Nodes[J]);
+                    this.populate(Convert.ToInt32(this.Nodes[J].Name), this.m_loTaxonomy.getdtTaxonomy(), this.Nodes[J]);
                 }
                 this.EndUpdate();
             }
@@ -311,9 +310,8 @@ namespace EvviDor
             if (this.SelectedNode != null)
             {
                 // Reads only the first six characters of the name, the padded id. A name shorter
-                // than six characters throws ArgumentOutOfRangeException, and an id above 32767
-                // overflows.
-                tiRes = Convert.ToInt16(this.SelectedNode.Name.Substring(0, 6));
+                // than six characters throws ArgumentOutOfRangeException.
+                tiRes = Convert.ToInt32(this.SelectedNode.Name.Substring(0, 6));
             }
             
             return tiRes;
@@ -409,9 +407,8 @@ namespace EvviDor
             
             if (tiTN.Checked)
             {
-                // The id is the node name parsed as Int16, so the same range and format limits
-                // apply as in checkParent.
-                m_loTaxonomy.addCategoryId(System.Convert.ToInt16(tiTN.Name));
+                // The id is the node name parsed as a number, as in checkParent.
+                m_loTaxonomy.addCategoryId(System.Convert.ToInt32(tiTN.Name));
             }
             
             if (tiTN.Nodes.Count > 0)
