@@ -20,6 +20,7 @@ namespace LegalDesk.Tests
             Assert.NotEqual(lsCode, c.fullEncode("secret"));
             Assert.Equal("secret", c.fullDecode(c.fullEncode("secret")));
             Assert.Equal("kAFQmDzST7DWlj99KOF/cg==", c.generateHash("abc"));
+            Assert.NotEqual(c.generateHash("caf\u00e9"), c.generateHash("caf\u00e8"));
         }
 
         [Fact]
@@ -57,6 +58,8 @@ namespace LegalDesk.Tests
             g.postMessage("unseen");
             Assert.Empty(Application.OpenForms.OfType<frmMessage>());
             g.setTrace(true);
+            // No message window was made yet, so there is none to close.
+            g.closeMessage();
             g.postMessage("Searching");
             g.postMessage("still", true);
             frmMessage loMessage = Application.OpenForms.OfType<frmMessage>().Single();

@@ -160,7 +160,7 @@ namespace EvviDor
         {
             var lcCryptoMd5 = new MD5CryptoServiceProvider();
             //-----------------------------------------------------------------------------
-            byte[] temporaryDataBytes = UTF8Encoding.ASCII.GetBytes(tsData);
+            byte[] temporaryDataBytes = UTF8Encoding.UTF8.GetBytes(tsData);
             var liArray = lcCryptoMd5.ComputeHash(temporaryDataBytes);
 
             //-----------------------------------------------------------------------------

@@ -330,8 +330,8 @@ namespace EvviDor
 		}
 
 		/// <summary>
-		/// Returns true when a process with this name is found, or when starting it succeeds.
-		/// Nothing is started when a match exists or tbStart is false.
+		/// Returns true when a process run from this path is found, or when starting it (with
+		/// tsStartUp) succeeds. Nothing is started when a match exists or tbStart is false.
 		/// </summary>
 		public virtual bool isProcessRunning(String tsName = "C:\\Program Files\\Microsoft SQL Server\\MSSQL.1\\MSSQL\\Binn\\sqlservr.exe", String tsStartUp =  " -sSQLEXPRESS", String tsComputer = "", bool tbStart = true, bool tbTerminate = false)
 		{
@@ -340,9 +340,10 @@ namespace EvviDor
 			Process process = new Process();
 
 			process.StartInfo.FileName = tsName;
+			process.StartInfo.Arguments = tsStartUp;
 
 			// Define the query to retrieve all instances of the named process on the local computer. 
-			ObjectQuery query = new ObjectQuery("SELECT * FROM Win32_Process WHERE Name = '" + tsName.Trim().Replace("\\", "\\\\").Replace("'", "\\'") +"'");
+			ObjectQuery query = new ObjectQuery("SELECT * FROM Win32_Process WHERE ExecutablePath = '" + tsName.Trim().Replace("\\", "\\\\").Replace("'", "\\'") +"'");
 
 			// Run the query against the local computer. 
 			ManagementObjectSearcher searcher = new ManagementObjectSearcher(query);
@@ -354,6 +355,10 @@ namespace EvviDor
 				if (tbTerminate)
 				{
 					postMessage("Stopping " + tsName.Trim());
+					foreach (ManagementObject loFound in searcher.Get())
+					{
+						Process.GetProcessById(Convert.ToInt32(loFound["ProcessId"])).Kill();
+					}
 					process.Close();
 				}
 			}
@@ -429,11 +434,12 @@ namespace EvviDor
 
 		/// <summary>
 		/// With inhibit-close set, the window stays open across calls. Clearing loMessage lets the
-		/// next postMessage open a dialog again.
+		/// next postMessage open a dialog again. Where no message window was made yet, there is
+		/// nothing to close.
 		/// </summary>
 		public virtual void closeMessage()
 		{
-			if (m_gbTrace && !m_gbInhibitClose)
+			if (m_gbTrace && !m_gbInhibitClose && m_gofrmMessage != null)
 			{
 				m_gofrmMessage.cmdClose();
 				loMessage = null;
