@@ -194,7 +194,7 @@ namespace KPCourts
         /// <summary>
         /// Fills the table only when it has no rows. If tsCourtTableName is non-empty, it is read
         /// as a path to a text file with one record per line, in the same format as initArray. If
-        /// it is empty, the built-in list is used.
+        /// it is empty, the built-in list is used. Returns true when it seeded the table.
         /// </summary>
         public virtual bool initTable(String tsCourtTableName = "")
         {
@@ -211,9 +211,9 @@ namespace KPCourts
                 String[] separator = { "," };
                 
                 lsCourts = new ArrayList();
-                // Each file line is kept as it is and trimmed later. A blank line, or a line with
-                // fewer than eight comma-separated fields, throws an IndexOutOfRangeException when
-                // the fields are read.
+                // Each file line is kept as it is and trimmed later. A blank line is skipped; a line
+                // with fewer than eight comma-separated fields throws an IndexOutOfRangeException
+                // when the fields are read.
                 if (tsCourtTableName !=String.Empty)
                 {
                     // A missing or unreadable file throws here, before any row is inserted.
@@ -234,6 +234,8 @@ namespace KPCourts
                 for (int liRow = 0; liRow < lsCourts.Count; liRow++)
                 {
                         String lcBuffer = lsCourts[liRow].ToString().Trim();
+                        if (lcBuffer == String.Empty)
+                            continue;
                         // A plain split on commas, with no quoting. A field that itself contains a
                         // comma would shift every later column. Empty fields are kept, so
                         // ",,,WL,..." yields empty circuit, name and court values.
@@ -272,6 +274,7 @@ namespace KPCourts
                     // not seed it again.
                     m_loGeneral.ExecNonSelectQuery(lsCmdText, true, false, m_loGeneral.getSQLDBName().Trim());
                 }
+                llReturn = true;
                 // The connection is closed only after the loop ends normally. An exception inside
                 // the loop skips this call.
                 m_loGeneral.closeSQLConnection("this");
