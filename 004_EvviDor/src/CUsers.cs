@@ -450,6 +450,7 @@ namespace EvviDor
                 {
                     tsPassword = m_gsUserPass;
                 }
+                string lsPlainPassword = tsPassword;
                 tsPassword = m_loCrypto.encode( tsPassword );
                 if ( tsDB == "" )
                 {
@@ -471,7 +472,7 @@ namespace EvviDor
                         DataRow ldrUser = ldsUsers.Tables[0].Rows[0];
                         m_gsUserName = tsName;
                         // Kept plain, as setUserPass keeps it: addNewUser encodes it on save.
-                        m_gsUserPass = m_loCrypto.decode( tsPassword );
+                        m_gsUserPass = lsPlainPassword;
                         m_giUserID = Convert.ToInt16(ldrUser["nUser"]) ;
                         m_gsLocalUserName = Convert.ToString(ldrUser["cLocalUserName"]) ;
                         m_gsUserSQLDB = Convert.ToString(ldrUser["cUserSQLDB"]) ;
