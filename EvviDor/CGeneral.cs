@@ -118,9 +118,9 @@ namespace EvviDor
 		/// Turns a day number back into a date using integer arithmetic only. The DateTime
 		/// constructor throws if the resulting year is outside 1 to 9999.
 		/// </summary>
-		public virtual DateTime ConvertFromJulian(int m_JulianDate)
+		public virtual DateTime ConvertFromJulian(int tiJulianDate)
 		{
-			long a = m_JulianDate + 68569;
+			long a = tiJulianDate + 68569;
 			long b = (4 * a / 146097);
 			a = a - ((146097 * b + 3) / 4);
 			long c = 4000 * (a + 1) / 1461001;
@@ -610,7 +610,7 @@ namespace EvviDor
 			m_Icon = tIcon;
 		}
 
-		public virtual void setOBDCString(String tsDatabaseName = "")
+		public virtual void setODBCString(String tsDatabaseName = "")
 		{
 		}
 

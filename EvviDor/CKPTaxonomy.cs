@@ -66,9 +66,9 @@ namespace EvviDor
         {
             treeView1.setKnowledge(toKnowledge);
         }
-        public virtual void setTaxomony(CTaxonomy toTaxonomy)
+        public virtual void setTaxonomy(CTaxonomy toTaxonomy)
         {
-            treeView1.setTaxomony(toTaxonomy);
+            treeView1.setTaxonomy(toTaxonomy);
         }
         public virtual void setUsers(CUsers toUsers)
         {
@@ -164,12 +164,12 @@ namespace EvviDor
         }
 
         /// <summary>
-        /// tvTaxonomy.AfterSelect validates the label; a valid one is stored, a new node with
+        /// tvTaxonomy.checkLabelEdit validates the label; a valid one is stored, a new node with
         /// cmdAdd and an existing one renamed with updateTree, and the tree is rebuilt.
         /// </summary>
         private void treeView1_AfterLabelEdit(object sender, NodeLabelEditEventArgs e)
         {
-            treeView1.AfterSelect(e);
+            treeView1.checkLabelEdit(e);
             if (!e.CancelEdit && e.Label != null)
             {
                 string lsParentId = e.Node.Parent == null ? "" : Convert.ToInt32(e.Node.Parent.Name).ToString();

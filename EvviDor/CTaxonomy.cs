@@ -327,7 +327,7 @@ namespace EvviDor
             return lbReturn;
 
         }
-        public virtual bool modeTreeNodes(int tiNodeId, int tiParentId)
+        public virtual bool moveTreeNodes(int tiNodeId, int tiParentId)
         {
             bool lbReturn = false;
             string lsSQL = "";
@@ -335,7 +335,7 @@ namespace EvviDor
 
             if (m_loUsers.getUserPermission("EDITTAXONOMY"))
             {
-                if (openTaxonomy("modeTreeNodes"))
+                if (openTaxonomy("moveTreeNodes"))
                 {
                     try
                     {
@@ -377,7 +377,7 @@ namespace EvviDor
                     // The cache is reloaded whether or not the update ran or threw.
                     getTaxonomy(true);
                 }
-                closeTaxonomy("modeTreeNodes");
+                closeTaxonomy("moveTreeNodes");
             }
 
             return lbReturn;

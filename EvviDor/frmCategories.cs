@@ -73,7 +73,7 @@ namespace EvviDor
             btnExit.TabIndex = 4;
             btnExit.Text = "Close";
             btnExit.UseVisualStyleBackColor = false;
-            btnExit.Click += button4_Click;
+            btnExit.Click += btnExit_Click;
             //
             // btnOK
             //
@@ -159,7 +159,7 @@ namespace EvviDor
             m_ckpTax = ckpTaxonomy1;
             m_ckpTax.setGeneral(m_loGeneral);
             m_ckpTax.setKnowledge(m_loKnowledge);
-            m_ckpTax.setTaxomony(m_loTaxonomy);
+            m_ckpTax.setTaxonomy(m_loTaxonomy);
             m_ckpTax.setUsers(m_loUsers);
             m_ckpTax.setCheckBoxes(m_lbAccept);
             m_ckpTax.finishSetup();
@@ -187,25 +187,25 @@ namespace EvviDor
         /// <summary>
         /// btnExit is also the CancelButton, so Esc and Close both end the dialog with Cancel.
         /// </summary>
-        public virtual void button4_Click(object sender, EventArgs e)
+        public virtual void btnExit_Click(object sender, EventArgs e)
         {
             Close();
         }
 
 
         /// <summary>
-        /// Selects the next category after the selected one (the one before, where tbGoFoward is
+        /// Selects the next category after the selected one (the one before, where tbGoForward is
         /// false) whose name holds the find text, without regard to case; where none does, the
         /// selection stays.
         /// </summary>
-        public virtual void cmdFind(bool tbGoFoward)
+        public virtual void cmdFind(bool tbGoForward)
         {
             List<TreeNode> laNodes = new List<TreeNode>();
             addNodes(m_ltView.Nodes, laNodes);
             string lsFind = m_loGeneral.getFindText().Trim().ToUpper();
-            int liStep = tbGoFoward ? 1 : -1;
+            int liStep = tbGoForward ? 1 : -1;
             int i = laNodes.IndexOf(m_ltView.SelectedNode);
-            if (i < 0 && !tbGoFoward)
+            if (i < 0 && !tbGoForward)
             {
                 i = laNodes.Count;
             }

@@ -318,10 +318,10 @@ namespace EvviDor
         }
         
         /// <summary>
-        /// This method handles label-edit arguments despite its name. Index is the node's position
-        /// among its siblings, not its id.
+        /// Records the edited node as the current one and checks its new label. Index is the
+        /// node's position among its siblings, not its id.
         /// </summary>
-        public virtual void AfterSelect(NodeLabelEditEventArgs e)
+        public virtual void checkLabelEdit(NodeLabelEditEventArgs e)
         {
             this.m_loTaxonomy.setCurrentNode(e.Node.Index);
 
@@ -436,7 +436,7 @@ namespace EvviDor
             this.m_loKnowledge = toKnowledge;
         }
 
-        public virtual void setTaxomony(CTaxonomy toTaxonomy)
+        public virtual void setTaxonomy(CTaxonomy toTaxonomy)
         {
             this.m_loTaxonomy = toTaxonomy;
         }

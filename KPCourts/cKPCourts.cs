@@ -74,10 +74,10 @@ namespace KPCourts
             lcSQL = lcSQL + ",cOrder FROM " + m_gsCourtsDB + " WHERE " + m_gsCourtsDB +
             ".cReporter='" + tsReporter.Trim().Replace("'", "''") + 
             "' ORDER BY " + m_gsCourtsDB + ".cOrder";
-            System.Data.DataTable loTRSTK;
-            loTRSTK = m_loGeneral.quickExec(lcSQL);
+            System.Data.DataTable ldtCourts;
+            ldtCourts = m_loGeneral.quickExec(lcSQL);
 
-            return loTRSTK;
+            return ldtCourts;
 
         }
 
@@ -93,7 +93,7 @@ namespace KPCourts
         public virtual void getCircuitInfo(String tsCircuit, String tsCourt)
         {
             String lcSQL;
-            System.Data.DataTable loTRSTK;
+            System.Data.DataTable ldtCourts;
 
             // openCourts runs on every lookup. It resolves the table name, makes sure the table
             // exists and seeds it if it is empty. If it returns false, no query runs and the
@@ -106,23 +106,23 @@ namespace KPCourts
                 lcSQL = "SELECT * FROM " + m_gsCourtsDB +
                 " WHERE " + m_gsCourtsDB + ".cCircuit='" + tsCircuit.Trim().Replace("'", "''") + 
                 "' AND " + m_gsCourtsDB + ".cCourt='" + tsCourt.Trim().Replace("'", "''") + "'";
-                loTRSTK = m_loGeneral.quickExec(lcSQL);
+                ldtCourts = m_loGeneral.quickExec(lcSQL);
                 // A query that returns no rows changes nothing. Only the first row is used when
                 // there are duplicates, and the seed data has many.
-                if (loTRSTK.Rows.Count > 0)
+                if (ldtCourts.Rows.Count > 0)
                 {
                     // The columns are fixed-width CHAR, so values come back padded with spaces.
                     // Each value is trimmed before it is stored, so comparisons and display see
                     // "Ala." rather than "Ala." followed by padding.
-                    m_lsCircuitName = loTRSTK.Rows[0]["cCircuit"].ToString().Trim();
-                    m_lsCourtName = loTRSTK.Rows[0]["cCourt"].ToString().Trim();
-                    m_lsFormalName = loTRSTK.Rows[0]["cName"].ToString().Trim();
-                    m_lsJurisdiction = loTRSTK.Rows[0]["cJurisdict"].ToString().Trim();
-                    m_lsOrder = loTRSTK.Rows[0]["cOrder"].ToString().Trim();
-                    m_lsState = loTRSTK.Rows[0]["cState"].ToString().Trim();
+                    m_lsCircuitName = ldtCourts.Rows[0]["cCircuit"].ToString().Trim();
+                    m_lsCourtName = ldtCourts.Rows[0]["cCourt"].ToString().Trim();
+                    m_lsFormalName = ldtCourts.Rows[0]["cName"].ToString().Trim();
+                    m_lsJurisdiction = ldtCourts.Rows[0]["cJurisdict"].ToString().Trim();
+                    m_lsOrder = ldtCourts.Rows[0]["cOrder"].ToString().Trim();
+                    m_lsState = ldtCourts.Rows[0]["cState"].ToString().Trim();
                     // lIsDistric is declared NOT NULL, so a DBNull never reaches Convert here. Any
                     // nonzero value counts as true.
-                    m_lbIsDistrictCourt = (Convert.ToInt16(loTRSTK.Rows[0]["lIsDistric"]) == 0 ? false : true);
+                    m_lbIsDistrictCourt = (Convert.ToInt16(ldtCourts.Rows[0]["lIsDistric"]) == 0 ? false : true);
                 }
 
             }
@@ -205,8 +205,8 @@ namespace KPCourts
             String lsCmdText = "SELECT * FROM " + m_gsCourtsDB;
             // Reads every row just to count them. Any row at all, even one left by a failed
             // earlier seed, stops the seeding.
-            System.Data.DataTable loTRSTK = m_loGeneral.quickExec(lsCmdText);
-            if (loTRSTK.Rows.Count < 1)             // new, empty table - fill it                 
+            System.Data.DataTable ldtCourts = m_loGeneral.quickExec(lsCmdText);
+            if (ldtCourts.Rows.Count < 1)             // new, empty table - fill it                 
             {
                 String[] separator = { "," };
                 
@@ -228,7 +228,7 @@ namespace KPCourts
 
                 // Rows are inserted only when CGeneral reports a usable connection. Otherwise the
                 // table stays empty, and the next openCourts tries again.
-                if (m_loGeneral.prepConnection()) {        // DB connec+tion
+                if (m_loGeneral.prepConnection()) {        // DB connection
                 llTrace = m_loGeneral.getTrace();             // save trace mode
                 lsCmdText = string.Empty;
                 for (int liRow = 0; liRow < lsCourts.Count; liRow++)
@@ -279,7 +279,7 @@ namespace KPCourts
                 // the loop skips this call.
                 m_loGeneral.closeSQLConnection("this");
                 }
-            } // if (loTRSTK.Rows.Count < 1)
+            } // if (ldtCourts.Rows.Count < 1)
 
 	    return llReturn;
 

@@ -161,7 +161,7 @@ namespace LegalDesk.Tests
             tvTaxonomy tv = new tvTaxonomy();
             tv.setGeneral(m_oMain.getoGeneral());
             tv.setKnowledge(m_oMain.getoKnowledge());
-            tv.setTaxomony(T);
+            tv.setTaxonomy(T);
             tv.setUsers(m_oMain.Users);
             tv.finishSetup();
             tv.buildTaxonomy();

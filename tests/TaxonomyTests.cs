@@ -44,8 +44,8 @@ namespace LegalDesk.Tests
             Assert.True(T.isParent(e, c));
             Assert.False(T.isParent(c, e));
             Assert.False(T.isParent(a, c));
-            // modeTreeNodes moves C straight under A.
-            Assert.True(T.modeTreeNodes(c, a));
+            // moveTreeNodes moves C straight under A.
+            Assert.True(T.moveTreeNodes(c, a));
             Assert.Equal(2, level(c));
             Assert.Equal("A" + w + "\\C" + w, T.backTrack(c));
         }
