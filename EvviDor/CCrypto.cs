@@ -57,7 +57,7 @@ namespace EvviDor
             try
             {
                 byte[] keyArray;
-                byte[] toEncryptArray = Convert.FromBase64String(cipherString);
+                byte[] toDecryptArray = Convert.FromBase64String(cipherString);
 
                 System.Configuration.AppSettingsReader settingsReader = new AppSettingsReader();
 
@@ -82,7 +82,7 @@ namespace EvviDor
 
 
                 ICryptoTransform cTransform = decoder.CreateDecryptor();
-                byte[] resultArray = cTransform.TransformFinalBlock(toEncryptArray, 0, toEncryptArray.Length);
+                byte[] resultArray = cTransform.TransformFinalBlock(toDecryptArray, 0, toDecryptArray.Length);
 
                 decoder.Clear();
                 lsReturn= UTF8Encoding.UTF8.GetString(resultArray);
@@ -158,13 +158,13 @@ namespace EvviDor
         }
         public virtual string generateHash(string tsData, int tiHashSize = 32)
         {
-            var lcCryptoMd5 = new MD5CryptoServiceProvider();
+            var loCryptoMd5 = new MD5CryptoServiceProvider();
             //-----------------------------------------------------------------------------
             byte[] temporaryDataBytes = UTF8Encoding.UTF8.GetBytes(tsData);
-            var liArray = lcCryptoMd5.ComputeHash(temporaryDataBytes);
+            var laHash = loCryptoMd5.ComputeHash(temporaryDataBytes);
 
             //-----------------------------------------------------------------------------
-            return Convert.ToBase64String(liArray);
+            return Convert.ToBase64String(laHash);
         }
 
         //--------------------------------------------------------------------------------------------------------------

@@ -50,7 +50,7 @@ namespace EvviDor
 		protected String m_openSQLProgram = "";
 		protected String m_gsProgramPath = "";
 		protected String m_gsNewArrayMember = "<new>";
-		protected SqlException m_giSQLError;
+		protected SqlException m_goSQLError;
 		protected String[] m_gaDatabases;
 		protected String[] m_gaTables;
 		protected String m_gsDBCName;

@@ -396,9 +396,9 @@ namespace EvviDor
                     try
                     {
                         // Cancel leaves the table unchanged.
-                        DialogResult liResult = MessageBox.Show("Delete [NO] or Prune [YES] ?", "Delete Category?", MessageBoxButtons.YesNoCancel);
+                        DialogResult loResult = MessageBox.Show("Delete [NO] or Prune [YES] ?", "Delete Category?", MessageBoxButtons.YesNoCancel);
 
-                        switch (liResult)
+                        switch (loResult)
                         {
                             case DialogResult.Yes:
 
@@ -625,10 +625,10 @@ namespace EvviDor
             m_giParentId = -1;
             m_giMembers = 0;
 
-            string[] caCount = new string[1];
+            string[] caNames = new string[1];
             int[,] taIds = new int[1, 2];
 
-            caCount[0] = "";
+            caNames[0] = "";
             taIds[0, 0] = -1;   //  nNameId
             taIds[0, 1] = -1;  //  nParentId
 
@@ -640,19 +640,19 @@ namespace EvviDor
                 {
                     string sql = "SELECT DISTINCT cName,nNameId,nParentId FROM " + m_lsTaxTable + @" WHERE (" + m_lsTaxTable + ".nNameId=" + tiNID.ToString() + ") " + @" ORDER BY cName";
 
-                    DataTable liTable = new DataTable();
-                    liTable = m_loGeneral.quickExec(sql);
+                    DataTable ldtTable = new DataTable();
+                    ldtTable = m_loGeneral.quickExec(sql);
 
-                    if (liTable.Rows.Count > 0)
+                    if (ldtTable.Rows.Count > 0)
                     {
-                        caCount = new string[liTable.Rows.Count];
-                        taIds = new int[liTable.Rows.Count, 2];
+                        caNames = new string[ldtTable.Rows.Count];
+                        taIds = new int[ldtTable.Rows.Count, 2];
 
-                        for (int i = 0; i < liTable.Rows.Count; i++)
+                        for (int i = 0; i < ldtTable.Rows.Count; i++)
                         {
-                            caCount[i] = (string)liTable.Rows[i]["cName"];
-                            taIds[i, 0] = (int)liTable.Rows[i]["nNameId"];
-                            taIds[i, 1] = (int)liTable.Rows[i]["nParentId"];
+                            caNames[i] = (string)ldtTable.Rows[i]["cName"];
+                            taIds[i, 0] = (int)ldtTable.Rows[i]["nNameId"];
+                            taIds[i, 1] = (int)ldtTable.Rows[i]["nParentId"];
 
                             if (taIds[i, 0] == tiNID)
                             {
@@ -671,10 +671,10 @@ namespace EvviDor
                     // always exists before row i is written.
                     if (i != 0)
                     {
-                        string[] caTemp = new string[caCount.GetLength(0) + 1];
-                        caCount.CopyTo(caTemp, 0);
-                        caCount = new string[caTemp.GetLength(0)];
-                        caTemp.CopyTo(caCount, 0);
+                        string[] caTemp = new string[caNames.GetLength(0) + 1];
+                        caNames.CopyTo(caTemp, 0);
+                        caNames = new string[caTemp.GetLength(0)];
+                        caTemp.CopyTo(caNames, 0);
 
                         int[,] taTemp = new int[taIds.GetLength(0) + 1, 2];
 
@@ -694,7 +694,7 @@ namespace EvviDor
 
                     // These casts need a non-null cName and int id columns; a DBNull value throws
                     // InvalidCastException.
-                    caCount[i] = (string)m_dtTaxonomy.Rows[i]["cName"];
+                    caNames[i] = (string)m_dtTaxonomy.Rows[i]["cName"];
                     taIds[i, 0] = (int)m_dtTaxonomy.Rows[i]["nNameId"];
                     taIds[i, 1] = (int)m_dtTaxonomy.Rows[i]["nParentId"];
 
@@ -710,12 +710,12 @@ namespace EvviDor
             // and 0. If ids repeat, the last matching row wins.
             if (liLen > -1)
             {
-                m_gsName = caCount[liLen];
+                m_gsName = caNames[liLen];
                 m_giNameId = taIds[liLen, 0];
                 m_giParentId = taIds[liLen, 1];
                 // With the cache, this counts every cached row scanned. With the query, it counts
                 // only the rows returned for that id.
-                m_giMembers = caCount.Length;
+                m_giMembers = caNames.Length;
             }
 
             return m_gsName;
@@ -730,9 +730,9 @@ namespace EvviDor
             {
                 // The distinct parent ids are read into m_giParentIds first, because m_dtTaxonomy
                 // is replaced by the full table just below.
-                string liSQL = "SELECT DISTINCT nParentId FROM " + m_lsTaxTable;
+                string lsSQL = "SELECT DISTINCT nParentId FROM " + m_lsTaxTable;
                 m_loGeneral.setSQLMessage("unique taxonomy");
-                m_dtTaxonomy = m_loGeneral.quickExec(liSQL);
+                m_dtTaxonomy = m_loGeneral.quickExec(lsSQL);
 
                 m_giTotalParentIds = m_dtTaxonomy.Rows.Count;
 
@@ -745,10 +745,10 @@ namespace EvviDor
 
                 // Sorting by parent, then name, then id keeps siblings together and in
                 // alphabetical order.
-                liSQL = "SELECT * FROM " + m_lsTaxTable + " ORDER BY nParentId,cName,nNameId";
+                lsSQL = "SELECT * FROM " + m_lsTaxTable + " ORDER BY nParentId,cName,nNameId";
 
                 m_loGeneral.setSQLMessage("all taxonomy");
-                m_dtTaxonomy = m_loGeneral.quickExec(liSQL);
+                m_dtTaxonomy = m_loGeneral.quickExec(lsSQL);
                 closeTaxonomy("getTaxonomy");
 
             }

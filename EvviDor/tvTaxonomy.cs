@@ -402,20 +402,20 @@ namespace EvviDor
             return tiRetVal;
         }
         
-        public virtual void findCheckedNodes(TreeNode tiTN)
+        public virtual void findCheckedNodes(TreeNode tnNode)
         {
             
-            if (tiTN.Checked)
+            if (tnNode.Checked)
             {
                 // The id is the node name parsed as a number, as in checkParent.
-                m_loTaxonomy.addCategoryId(System.Convert.ToInt32(tiTN.Name));
+                m_loTaxonomy.addCategoryId(System.Convert.ToInt32(tnNode.Name));
             }
             
-            if (tiTN.Nodes.Count > 0)
+            if (tnNode.Nodes.Count > 0)
             {
-                for (int I = 0; I < tiTN.Nodes.Count; I++)
+                for (int I = 0; I < tnNode.Nodes.Count; I++)
                 {
-                    findCheckedNodes(tiTN.Nodes[I]);
+                    findCheckedNodes(tnNode.Nodes[I]);
                 }
             }
         }

@@ -7,7 +7,7 @@ namespace IxleLia
     /// <summary>
     /// Overrides the storage functions of EvviDor.CGeneral, which are empty there, so that they
     /// run on the SQL Server in the settings through m_gConn and m_gCmd. Every SQL error is kept
-    /// in m_giSQLError for getSQLError.
+    /// in m_goSQLError for getSQLError.
     /// </summary>
     public class CGeneral : EvviDor.CGeneral
     {
@@ -36,7 +36,7 @@ namespace IxleLia
             }
             catch (SqlException ex)
             {
-                m_giSQLError = ex;
+                m_goSQLError = ex;
             }
             return m_gConn.State == ConnectionState.Open;
         }
@@ -105,7 +105,7 @@ namespace IxleLia
             }
             catch (SqlException ex)
             {
-                m_giSQLError = ex;
+                m_goSQLError = ex;
             }
             catch (InvalidOperationException)
             {
@@ -142,7 +142,7 @@ namespace IxleLia
             }
             catch (SqlException ex)
             {
-                m_giSQLError = ex;
+                m_goSQLError = ex;
                 tsDS = null;
             }
             return tsDS;
@@ -187,7 +187,7 @@ namespace IxleLia
             }
             catch (SqlException ex)
             {
-                m_giSQLError = ex;
+                m_goSQLError = ex;
                 liReturn = -1;
             }
             return liReturn;
@@ -287,7 +287,7 @@ namespace IxleLia
         public override String getSQLError(String tsMessage = "")
         {
             base.getSQLError(tsMessage);
-            return m_giSQLError == null ? "" : m_giSQLError.Message;
+            return m_goSQLError == null ? "" : m_goSQLError.Message;
         }
 
         /// <summary>
@@ -312,7 +312,7 @@ namespace IxleLia
             }
             catch (SqlException ex)
             {
-                m_giSQLError = ex;
+                m_goSQLError = ex;
                 if (tbShowError)
                 {
                     postError(ex.Message);
