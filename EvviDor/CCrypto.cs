@@ -59,8 +59,6 @@ namespace EvviDor
                 byte[] keyArray;
                 byte[] toDecryptArray = Convert.FromBase64String(cipherString);
 
-                System.Configuration.AppSettingsReader settingsReader = new AppSettingsReader();
-
                 string key= "PLACEHOLDER_KEY_24BYTES!";
 
                 if (useHashing)
@@ -122,7 +120,6 @@ namespace EvviDor
                 byte[] toEncryptArray = UTF8Encoding.UTF8.GetBytes(toEncrypt);
 
                 string key = "PLACEHOLDER_KEY_24BYTES!";
-                int liKeyLength = key.Length;
 
                 if (useHashing)
                 {
@@ -160,8 +157,7 @@ namespace EvviDor
         {
             var loCryptoMd5 = new MD5CryptoServiceProvider();
             //-----------------------------------------------------------------------------
-            byte[] temporaryDataBytes = UTF8Encoding.UTF8.GetBytes(tsData);
-            var laHash = loCryptoMd5.ComputeHash(temporaryDataBytes);
+            var laHash = loCryptoMd5.ComputeHash(UTF8Encoding.UTF8.GetBytes(tsData));
 
             //-----------------------------------------------------------------------------
             return Convert.ToBase64String(laHash);

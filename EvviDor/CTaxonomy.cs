@@ -74,11 +74,6 @@ namespace EvviDor
             // key.
             m_liMaxNode++;
 
-            if (tsTvw.Nodes[liReturn].Parent != null)
-            {
-                string node = tsTvw.Nodes[liReturn].Parent.Name;
-            }
-
             // m_giNameId holds the tree index of the new node here, not a database id; cmdAdd
             // later overwrites it with the insert's return value.
             m_giNameId = liReturn;
@@ -640,8 +635,7 @@ namespace EvviDor
                 {
                     string sql = "SELECT DISTINCT cName,nNameId,nParentId FROM " + m_lsTaxTable + @" WHERE (" + m_lsTaxTable + ".nNameId=" + tiNID.ToString() + ") " + @" ORDER BY cName";
 
-                    DataTable ldtTable = new DataTable();
-                    ldtTable = m_loGeneral.quickExec(sql);
+                    DataTable ldtTable = m_loGeneral.quickExec(sql);
 
                     if (ldtTable.Rows.Count > 0)
                     {

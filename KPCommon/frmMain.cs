@@ -13,8 +13,6 @@ namespace KPCommon
     /// </summary>
     public class frmMain : Form
     {
-        public bool m_gbWeasel = false;
-
         protected CGeneral m_loGeneral;
         protected CCrypto m_loCrypto;
         protected CUsers m_loUsers;

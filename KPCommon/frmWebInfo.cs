@@ -77,8 +77,7 @@ namespace KPCommon
                     {
                         sCircuit = sCircuit.Substring(8, sCircuit.Length - 8);
                     }
-                    int liPos = 0;
-                    liPos = sCircuit.IndexOf("/");
+                    int liPos = sCircuit.IndexOf("/");
                     // A slash at position 0 or no slash at all keeps the whole remainder.
                     if (liPos > 0)
                     {
@@ -95,7 +94,6 @@ namespace KPCommon
             else
             {
                 btnOK.Text = "&Save";
-                bool lbTemp = m_loMain.m_gbWeasel;
 
                 txtPersonalSynopsis.ReadOnly = false;
             }
@@ -144,7 +142,6 @@ namespace KPCommon
                         txtURL.Text = txtDirectoryDescription.Text;
                     }
 
-                    DateTime datedecided = m_loAuthorities.getDecided();
                     txtDate.Text = m_loAuthorities.getDecided().ToString();
                     txtGlobalSynopsis.Text = m_loAuthorities.getGlobalSynopsis();
                     txtPersonalSynopsis.Text = m_loAuthorities.getPersonalSynopsis();
@@ -159,7 +156,6 @@ namespace KPCommon
                     txtURL.Text = txtDirectoryDescription.Text;
                 }
 
-                DateTime datedecided = m_loAuthorities.getDecided();
                 txtDate.Text = m_loAuthorities.getDecided().ToString();
                 txtGlobalSynopsis.Text = m_loAuthorities.getGlobalSynopsis();
                 txtPersonalSynopsis.Text = m_loAuthorities.getPersonalSynopsis();

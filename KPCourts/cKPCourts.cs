@@ -74,10 +74,7 @@ namespace KPCourts
             lcSQL = lcSQL + ",cOrder FROM " + m_gsCourtsDB + " WHERE " + m_gsCourtsDB +
             ".cReporter='" + tsReporter.Trim().Replace("'", "''") + 
             "' ORDER BY " + m_gsCourtsDB + ".cOrder";
-            System.Data.DataTable ldtCourts;
-            ldtCourts = m_loGeneral.quickExec(lcSQL);
-
-            return ldtCourts;
+            return m_loGeneral.quickExec(lcSQL);
 
         }
 
@@ -200,8 +197,6 @@ namespace KPCourts
         {
             Boolean llReturn = false;
 
-            Boolean llTrace;
-
             String lsCmdText = "SELECT * FROM " + m_gsCourtsDB;
             // Reads every row just to count them. Any row at all, even one left by a failed
             // earlier seed, stops the seeding.
@@ -229,7 +224,6 @@ namespace KPCourts
                 // Rows are inserted only when CGeneral reports a usable connection. Otherwise the
                 // table stays empty, and the next openCourts tries again.
                 if (m_loGeneral.prepConnection()) {        // DB connection
-                llTrace = m_loGeneral.getTrace();             // save trace mode
                 lsCmdText = string.Empty;
                 for (int liRow = 0; liRow < lsCourts.Count; liRow++)
                 {
