@@ -32,7 +32,7 @@ namespace LegalDesk.Tests
             return a.addAuthorityInfo();
         }
 
-        // Job 6: the raw and formatted text, as the program stores them.
+        // Stores the raw and formatted text, as the program does.
         void storeText(int tiAuthId, string tsText)
         {
             EvviDor.CGeneral g = m_oMain.getoGeneral();
