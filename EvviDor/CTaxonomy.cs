@@ -46,7 +46,7 @@ namespace EvviDor
         /// Adds a top-level "&lt;new&gt;" node with label editing on; the caller names it and then
         /// stores it with cmdAdd.
         /// </summary>
-        public virtual void cmdNew(TreeView tsTvw)
+        public virtual void cmdNew(TreeView toTreeView)
         {
 
             TreeNode loNode = new TreeNode();
@@ -54,7 +54,7 @@ namespace EvviDor
 
             // IndexOfKey gives -1 when no node has the key, and only a match past the first
             // position stops here.
-            if (tsTvw.Nodes.IndexOfKey("NewNode") > 0)
+            if (toTreeView.Nodes.IndexOfKey("NewNode") > 0)
             {
                 MessageBox.Show("You must name or delete the previous new node.");
                 return;
@@ -65,10 +65,10 @@ namespace EvviDor
             // 999999 keep all their digits.
             loNode.Name = m_liMaxNode.ToString().PadLeft(6, '0');
 
-            liReturn = tsTvw.Nodes.Add(loNode);
+            liReturn = toTreeView.Nodes.Add(loNode);
 
-            tsTvw.LabelEdit = true;
-            tsTvw.Nodes[liReturn].BeginEdit();
+            toTreeView.LabelEdit = true;
+            toTreeView.Nodes[liReturn].BeginEdit();
 
             // The counter moves on after use, so each new node in this session gets a different
             // key.
@@ -83,18 +83,18 @@ namespace EvviDor
         /// Same as cmdNew, but the new node goes under the selected node and is returned. A null
         /// tree is replaced with an empty one.
         /// </summary>
-        public virtual TreeNode cmdAltNew(TreeView tsTvw)
+        public virtual TreeNode cmdAltNew(TreeView toTreeView)
         {
             int liParentId = 0;
             int liReturn = 0;
             TreeNode loNode = new TreeNode();
 
-            if (tsTvw == null)
+            if (toTreeView == null)
             {
-                tsTvw = new TreeView();
+                toTreeView = new TreeView();
             }
 
-            if (tsTvw.Nodes.IndexOfKey("<new>") > 0)
+            if (toTreeView.Nodes.IndexOfKey("<new>") > 0)
             {
                 MessageBox.Show("You must name or delete the previous new node.");
                 return loNode;
@@ -105,15 +105,15 @@ namespace EvviDor
 
             // A node must be selected; the new node is added as its child. Without one, the new
             // node is returned unattached.
-            if (tsTvw.SelectedNode == null)
+            if (toTreeView.SelectedNode == null)
             {
                 return loNode;
             }
-            liReturn = tsTvw.SelectedNode.Nodes.Add(loNode);
-            tsTvw.LabelEdit = true;
+            liReturn = toTreeView.SelectedNode.Nodes.Add(loNode);
+            toTreeView.LabelEdit = true;
             // Selecting the new child makes BeginEdit open the label of that node.
-            tsTvw.SelectedNode = tsTvw.SelectedNode.Nodes[liReturn];
-            tsTvw.SelectedNode.BeginEdit();
+            toTreeView.SelectedNode = toTreeView.SelectedNode.Nodes[liReturn];
+            toTreeView.SelectedNode.BeginEdit();
 
             m_liMaxNode++;
 
@@ -464,13 +464,13 @@ namespace EvviDor
 
         }
 
-        public virtual void deleteEntry(TreeView tsTvw, int tiNode)
+        public virtual void deleteEntry(TreeView toTreeView, int tiNode)
         {
 
-            if (tsTvw.SelectedNode != null)
+            if (toTreeView.SelectedNode != null)
             {
                 // RemoveAt works on top-level indexes only and throws when tiNode is out of range.
-                tsTvw.Nodes.RemoveAt(tiNode);
+                toTreeView.Nodes.RemoveAt(tiNode);
             }
         }
         public virtual void resetLevels(int tiParentId, int tiLevel)
